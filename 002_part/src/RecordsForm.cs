@@ -1,0 +1,507 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Data;
+using System.Data.SqlClient;
+
+/// <summary>
+/// Back-office form for the supplier list: a filtered grid, a box for adding a new name, and a box
+/// for editing or deleting the row that was clicked.
+/// </summary>
+public sealed class RecordsForm : Form
+{
+	/// <summary>
+	/// Key of the row last clicked in the grid, taken from its hidden first column. Empty means
+	/// nothing is selected. Delete refuses to run while it is empty, and it is cleared after each
+	/// save and delete.
+	/// </summary>
+	private string Kd_Supl = "";
+	
+	private System.ComponentModel.IContainer components;
+	private System.Windows.Forms.GroupBox f1;
+	private System.Windows.Forms.Button btnSave;
+	private System.Windows.Forms.Button btnDel;
+	private System.Windows.Forms.TextBox Txtsupplier;
+	private System.Windows.Forms.Label Label2;
+	private System.Windows.Forms.Button btnUpd;
+	private System.Windows.Forms.TextBox txkd;
+	private System.Windows.Forms.Label label4;
+	private System.Windows.Forms.DataGridView dg1;
+	
+	public RecordsForm ()
+	{
+		Load_Components();
+	}
+	private void Form1_Load (object sender, EventArgs e)
+	{
+		try
+		{
+			ShowData();	
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.WriteErrorLog ( ex.Message, this.Text, System.DateTime.Now.ToString() );
+		}
+	}
+	private void ShowData()
+	{
+		try
+		{
+			SqlConnection cn = new SqlConnection (ConnectionSettings.sqlStr());
+			// The filter box text is put into the query with its quotes doubled by EscapeSql, so a
+			// name such as O'Brien still makes valid SQL.
+			string sql = " Select * from "+AppConstants.ListTable+StringResolver.Resolve(1588914385)+EscapeSql(Txtsupplier.Text)+StringResolver.Resolve(1588914234);
+			SqlDataAdapter da1 = new SqlDataAdapter (sql, cn);
+			DataSet ds1 = new DataSet ();
+			
+			da1.Fill ( ds1,"NAMA");
+			dg1.DataSource = ds1.Tables[0];
+			// Column 0 holds the key that is read back on a cell click, so it is hidden but must
+			// stay first in the result set.
+			dg1.Columns[0].Visible = false;
+			dg1.Columns[1].HeaderText = "  "+"Detail Supplier 管理配置";
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.WriteErrorLog ( ex.Message, this.Text, System.DateTime.Now.ToString() );
+		}
+	}
+	private void btnSave_Click (object sender, EventArgs e)
+	{
+		try
+		{
+			// A blank name is rejected here. Whitespace-only text is not blank by this test and is
+			// saved.
+			if (Txtsupplier.Text != String.Empty)
+			{
+				SqlConnection cn = new SqlConnection (ConnectionSettings.sqlStr());
+				cn.Open();
+				// The new name is the same text used as the grid filter, so the grid shows the new
+				// row as soon as it reloads.
+				string sql = StringResolver.Resolve(1588914296)+EscapeSql(Txtsupplier.Text)+"') ";
+				SqlCommand cmd = new SqlCommand (sql, cn);
+				cmd.ExecuteNonQuery();
+				cn.Close();				
+				MessageBox.Show ( 
+    "Your record has been saved successfully\n\n" +
+    "資料保存成功。",
+    "Update Records",
+    MessageBoxButtons.OK,
+    MessageBoxIcon.Asterisk
+);
+				
+				// Clearing the box fires TextChanged, which reloads the grid with no filter.
+				// ShowData then runs a second time on the next line.
+				Txtsupplier.Text = String.Empty;
+				ShowData();
+				Kd_Supl = "";
+				
+			}
+			else
+			{
+				MessageBox.Show ( 
+    "Please fill Description\n\n" +
+    "請輸入供應商名稱",
+    "Data Error",
+    MessageBoxButtons.OK,
+    MessageBoxIcon.Asterisk
+);
+				this.ActiveControl = Txtsupplier;
+			}
+			
+		}
+		catch (Exception ex)
+		{
+			
+			ErrorLogger.WriteErrorLog ( ex.Message, this.Text, System.DateTime.Now.ToString() );
+		}
+	}
+	private void Record_getData()
+	{
+		try
+		{
+			SqlConnection cn1 = new SqlConnection (ConnectionSettings.sqlStr());
+			cn1.Open();
+			
+			string sql1 = StringResolver.Resolve(1588914446)+AppConstants.NameColumn+StringResolver.Resolve(1588914531)+EscapeSql(Kd_Supl)+"'";
+			SqlCommand cmd1 = new SqlCommand (sql1, cn1);
+			SqlDataReader dr1;
+			dr1 = cmd1.ExecuteReader();
+			// If several rows match, the box keeps the name from the last row read. If no row
+			// matches, it keeps its earlier text.
+			while (dr1.Read())
+			{
+				txkd.Text = dr1[AppConstants.NameColumn].ToString();
+				
+			}
+			cn1.Close();
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.WriteErrorLog ( ex.Message, this.Text, System.DateTime.Now.ToString() );
+		}
+	}
+	/// <summary>
+	/// Returns 1 if a row in the lookup table already has this name under the selected key, and 0
+	/// otherwise. Database errors are not caught here and pass to the caller.
+	/// </summary>
+	public int RecordExists (string ctrl)
+	{
+		int ada = 0;			
+		SqlConnection cn1 = new SqlConnection (ConnectionSettings.sqlStr());
+		cn1.Open();
+		// The check is limited to the selected key, so saving the same name again is refused,
+		// while the same name under another key is not checked.
+		string sql1 =  " Select * from "+AppConstants.LookupTable+" where Des_Supl='"+EscapeSql(ctrl)+"' and Kd_Supl='"+EscapeSql(Kd_Supl)+"'";
+		SqlCommand cmd1 = new SqlCommand (sql1, cn1);
+		SqlDataReader dr1;
+		dr1 = cmd1.ExecuteReader();
+		while (dr1.Read())
+		{
+			ada = 1;
+		}
+	    cn1.Close();
+		return ada;
+	}
+		
+	private void btnUpdate_Click (object sender, EventArgs e)
+	{
+		try
+		{
+			// The button caption holds the edit state. The first click unlocks the name box and
+			// locks the grid, Save and Delete, so the selected key cannot change during the edit.
+			// The second click commits the change.
+			if (btnUpd.Text == "Update Selected")
+			{
+				btnUpd.Text = StringResolver.Resolve(1588914854);
+				dg1.Enabled = false;
+				btnSave.Enabled = false;
+				btnDel.Enabled = false;
+				txkd.Enabled = true;
+			}
+			else if (btnUpd.Text == StringResolver.Resolve(1588914854))
+			{
+				// UpdateRecord logs its own errors and does not rethrow them, so the success
+				// message and the unlock below run even when the update fails.
+				if (RecordExists(txkd.Text) == 0)
+				{
+					UpdateRecord();
+					ShowData();
+					MessageBox.Show ( 
+  "Your record has been updated successfully\n\n" +
+  "資料修改成功。",
+  "Update Records",
+  MessageBoxButtons.OK,
+  MessageBoxIcon.Asterisk
+);
+					btnUpd.Text = "Update Selected";
+					dg1.Enabled = true;
+					btnSave.Enabled = true;
+					btnDel.Enabled = true;
+					txkd.Enabled = false;
+				}
+				else
+				{
+					MessageBox.Show ( 
+    StringResolver.Resolve(1588914886) + txkd.Text + StringResolver.Resolve(1588914739),
+    "Data Error",
+    MessageBoxButtons.OK,
+    MessageBoxIcon.Asterisk
+);
+					// On a rejected update the form stays in edit mode with the grid locked until
+					// an update goes through.
+					this.ActiveControl = Txtsupplier;
+				}
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.WriteErrorLog ( ex.Message, this.Text, System.DateTime.Now.ToString() );
+		}
+	}
+	private void UpdateRecord()
+	{
+		try
+		{
+			SqlConnection cn = new SqlConnection (ConnectionSettings.sqlStr());
+			cn.Open();
+			string sql;
+			// Only rows with the selected key are changed. If nothing is selected, the key is
+			// empty and the WHERE clause compares against an empty string.
+			sql = "update "+AppConstants.UpdateTable+" set Des_Supl = '"+EscapeSql(txkd.Text)+"' where  Kd_Supl= '"+EscapeSql(Kd_Supl)+"'";
+			SqlCommand cmd = new SqlCommand (sql, cn);
+			cmd.ExecuteNonQuery();
+			cn.Close();
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.WriteErrorLog ( ex.Message, this.Text, System.DateTime.Now.ToString() );
+		}
+	}
+	private void btnDelete_Click(object sender, EventArgs e)
+	{
+		try
+		{
+			// This guard makes the empty key mean "no selection" for delete. Update has no such
+			// guard.
+			if (Kd_Supl != String.Empty)
+			{
+				SqlConnection cn1 = new SqlConnection (ConnectionSettings.sqlStr());
+				cn1.Open();
+				string sql1 = AppConstants.DeleteStatement+" WHERE  "+
+				              "Kd_Supl='"+EscapeSql(Kd_Supl)+"'";
+				SqlCommand cm = new SqlCommand (sql1, cn1);
+				cm.ExecuteNonQuery();
+				cn1.Close();
+				MessageBox.Show ( 
+    "Your record has been deleted successfully\n\n" +
+    "資料刪除成功。",
+    "Update Records",
+    MessageBoxButtons.OK,
+    MessageBoxIcon.Asterisk
+);
+				
+				ShowData();
+				Kd_Supl = "";
+			}
+			else
+			{
+				MessageBox.Show ( 
+    "Please select an item to delete\n\n" +
+    "請選擇要刪除的資料",
+    "Data Error",
+    MessageBoxButtons.OK,
+    MessageBoxIcon.Asterisk
+);
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.WriteErrorLog ( ex.Message, this.Text, System.DateTime.Now.ToString() );
+		}
+	}
+	
+	
+	private void Sektor_CellClick1(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+	{
+		try
+		{
+			
+			// A click on the column header gives RowIndex -1. The indexer then throws, the catch
+			// logs the error, and the current selection stays as it was.
+			Kd_Supl = dg1.Rows[e.RowIndex].Cells[0].Value.ToString();
+			Record_getData();
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.WriteErrorLog ( ex.Message, this.Text, System.DateTime.Now.ToString() );
+		}
+	}
+	/// <summary>
+	/// The grid is requeried on every keystroke in the name box, including text set from code.
+	/// </summary>
+	private void text1_TextChanged(object sender, EventArgs e)
+	{
+		try
+		{
+			ShowData();
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.WriteErrorLog ( ex.Message, this.Text, System.DateTime.Now.ToString() );
+		}
+	}
+	
+	private static string EscapeSql (string value)
+	{
+		// Null becomes an empty string, and single quotes are doubled so the value stays inside
+		// one SQL string literal.
+		return value == null ? "" : value.Replace("'", "''");
+	}
+	
+	protected override void Dispose (bool disposing)
+	{
+		if (disposing && components != null)
+		{
+			components.Dispose();
+		}
+		base.Dispose (disposing);
+	}
+	
+	//------------- AUTO GENERATED CODE --------------
+	
+	private void Load_Components ()
+	{
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RecordsForm));
+		this.f1 = new System.Windows.Forms.GroupBox();
+		this.txkd = new System.Windows.Forms.TextBox();
+		this.label4 = new System.Windows.Forms.Label();
+		this.btnSave = new System.Windows.Forms.Button();
+		this.btnUpd = new System.Windows.Forms.Button();
+		this.btnDel = new System.Windows.Forms.Button();
+		this.Txtsupplier = new System.Windows.Forms.TextBox();
+		this.Label2 = new System.Windows.Forms.Label();
+		this.dg1 = new System.Windows.Forms.DataGridView();
+		this.f1.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)(this.dg1)).BeginInit();
+		this.SuspendLayout();
+		
+		// 
+		// f1
+		// 
+		this.f1.BackColor = System.Drawing.Color.Transparent;
+		this.f1.Controls.Add(this.dg1);
+		this.f1.Controls.Add(this.btnUpd);
+		this.f1.Controls.Add(this.txkd);
+		this.f1.Controls.Add(this.label4);
+		this.f1.Controls.Add(this.btnDel);
+		this.f1.Controls.Add(this.btnSave);
+		this.f1.Controls.Add(this.Txtsupplier);
+		this.f1.Controls.Add(this.Label2);
+		this.f1.Location = new System.Drawing.Point(14, 14);
+		this.f1.Name = "f1";
+		this.f1.Size = new System.Drawing.Size(334, 412);
+		this.f1.TabIndex = 3;
+		this.f1.TabStop = false;
+		this.f1.Text = "供應商 (Supplier)";
+		
+		// 
+		// txkd
+		// 
+		this.txkd.Enabled = false;
+		this.txkd.Location = new System.Drawing.Point(51, 309);
+		this.txkd.Name = "txkd";
+		this.txkd.Size = new System.Drawing.Size(275, 21);
+		this.txkd.TabIndex = 39;
+		
+		// 
+		// label4
+		// 
+		this.label4.AutoSize = true;
+		this.label4.Location = new System.Drawing.Point(7, 313);
+		this.label4.Name = "label4";
+		this.label4.Size = new System.Drawing.Size(43, 15);
+		this.label4.TabIndex = 38;
+		this.label4.Text = "Kode :";
+		
+		// 
+		// btnSave
+		// 
+		this.btnSave.BackColor = System.Drawing.Color.Transparent;
+		this.btnSave.Location = new System.Drawing.Point(239, 23);
+		this.btnSave.Name = "btnSave";
+		this.btnSave.Size = new System.Drawing.Size(87, 27);
+		this.btnSave.TabIndex = 2;
+		this.btnSave.Text = "Save New";
+		this.btnSave.UseVisualStyleBackColor = false;
+		this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+		
+		// 
+		// btnUpd
+		// 
+		this.btnUpd.BackColor = System.Drawing.Color.Transparent;
+		this.btnUpd.Location = new System.Drawing.Point(10, 342);
+		this.btnUpd.Name = "btnUpd";
+		this.btnUpd.Size = new System.Drawing.Size(316, 27);
+		this.btnUpd.TabIndex = 41;
+		this.btnUpd.Text = "Update Selected";
+		this.btnUpd.UseVisualStyleBackColor = false;
+		this.btnUpd.Click += new System.EventHandler(this.btnUpdate_Click);
+		
+		// 
+		// btnDel
+		// 
+		this.btnDel.BackColor = System.Drawing.Color.Transparent;
+		this.btnDel.Location = new System.Drawing.Point(10, 375);
+		this.btnDel.Name = "btnDel";
+		this.btnDel.Size = new System.Drawing.Size(316, 27);
+		this.btnDel.TabIndex = 37;
+		this.btnDel.Text = "Delete";
+		this.btnDel.UseVisualStyleBackColor = false;
+		this.btnDel.Click += new System.EventHandler(this.btnDelete_Click);
+		
+		// 
+		// Txtsupplier
+		// 
+		this.Txtsupplier.Location = new System.Drawing.Point(90, 25);
+		this.Txtsupplier.Name = "Txtsupplier";
+		this.Txtsupplier.Size = new System.Drawing.Size(142, 21);
+		this.Txtsupplier.TabIndex = 1;
+		this.Txtsupplier.TextChanged += new System.EventHandler(this.text1_TextChanged);
+		
+		// 
+		// Label2
+		// 
+		this.Label2.AutoSize = true;
+		this.Label2.Location = new System.Drawing.Point(7, 29);
+		this.Label2.Name = "Label2";
+		this.Label2.Size = new System.Drawing.Size(70, 15);
+		this.Label2.TabIndex = 0;
+		this.Label2.Text = "供應商(eng):";
+		
+		// 
+		// dg1
+		// 
+		this.dg1.AllowUserToAddRows = false;
+		this.dg1.AllowUserToResizeColumns = false;
+		this.dg1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+		this.dg1.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
+		this.dg1.BackgroundColor = System.Drawing.Color.White;
+		this.dg1.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.SingleHorizontal;
+		dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+		dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+		dataGridViewCellStyle1.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+		dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+		dataGridViewCellStyle1.Padding = new System.Windows.Forms.Padding(0, 5, 0, 5);
+		dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+		dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+		dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+		this.dg1.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+		this.dg1.ColumnHeadersHeight = 35;
+		this.dg1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+		dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+		dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
+		dataGridViewCellStyle2.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+		dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
+		dataGridViewCellStyle2.Padding = new System.Windows.Forms.Padding(0, 5, 0, 5);
+		dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.SteelBlue;
+		dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.White;
+		dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+		this.dg1.DefaultCellStyle = dataGridViewCellStyle2;
+		this.dg1.Location = new System.Drawing.Point(10, 57);
+		this.dg1.MultiSelect = false;
+		this.dg1.Name = "dg1";
+		this.dg1.ReadOnly = true;
+		this.dg1.RowHeadersVisible = false;
+		this.dg1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+		this.dg1.Size = new System.Drawing.Size(323, 246);
+		this.dg1.TabIndex = 43;
+		this.dg1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Sektor_CellClick1);
+		// 
+		// RecordsForm
+		// 
+		this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+		this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
+		this.ClientSize = new System.Drawing.Size(360, 440);
+		this.Controls.Add(this.f1);
+		this.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+		this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+		this.MaximizeBox = false;
+		this.MinimizeBox = false;
+		this.Name = "Supplier";
+		this.ShowInTaskbar = false;
+		this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+		this.Text = "Supplier 管理配置";
+		this.TopMost = true;
+		this.Load += new System.EventHandler(this.Form1_Load);
+		this.f1.ResumeLayout(false);
+		this.f1.PerformLayout();
+		((System.ComponentModel.ISupportInitialize)(this.dg1)).EndInit();
+		this.ResumeLayout(false);
+	}
+}
