@@ -72,7 +72,7 @@ using System.Diagnostics;
             try {
                  Application.Exit();
             } catch (Exception ex) {
-                ErrorLog.Write(ex.Message, this.Text, DateTime.Now.ToString());
+                ErrorLogger.WriteErrorLog(ex.Message, this.Text, DateTime.Now.ToString());
             }
         }
 
@@ -87,7 +87,7 @@ using System.Diagnostics;
                  titleLabel.Left= 0;
                  titleLabel.Width = this.Width ;
             } catch (Exception ex) {
-                ErrorLog.Write(ex.Message, this.Text, DateTime.Now.ToString());
+                ErrorLogger.WriteErrorLog(ex.Message, this.Text, DateTime.Now.ToString());
             }
         }
 
@@ -163,7 +163,7 @@ using System.Diagnostics;
 		}
 
             } catch (Exception hata) {
-                ErrorLog.Write(hata.Message, this.Text, DateTime.Now.ToString());
+                ErrorLogger.WriteErrorLog(hata.Message, this.Text, DateTime.Now.ToString());
             }
         }
 
@@ -206,7 +206,7 @@ using System.Diagnostics;
                     statusPictureBox.Image = Image.FromFile(unknownImagePath);
                 }
             } catch (Exception hata) {
-                ErrorLog.Write(hata.Message, this.Text, DateTime.Now.ToString());
+                ErrorLogger.WriteErrorLog(hata.Message, this.Text, DateTime.Now.ToString());
             }
         }
         /// <summary>
@@ -234,7 +234,7 @@ using System.Diagnostics;
                     return dateTime;
                 }
             } catch (Exception hata) {
-                ErrorLog.Write(hata.Message + Environment.NewLine + hata.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+                ErrorLogger.WriteErrorLog(hata.Message + Environment.NewLine + hata.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
                 // Round-tripping through a string drops the sub-second part of local time.
                 return Convert.ToDateTime(DateTime.Now.ToString());
             }
@@ -382,7 +382,7 @@ using System.Diagnostics;
             }
             catch (Exception hata)
             {
-                ErrorLog.Write(hata.Message + Environment.NewLine + hata.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+                ErrorLogger.WriteErrorLog(hata.Message + Environment.NewLine + hata.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
                 return false;
             }
         }
@@ -501,7 +501,7 @@ Values (@SicilNo,@FirstIN,'Giriş Yapıldı !!!')";
                     }
                 }
             } catch (Exception hata) {
-                ErrorLog.Write(hata.Message, this.Text, DateTime.Now.ToString());
+                ErrorLogger.WriteErrorLog(hata.Message, this.Text, DateTime.Now.ToString());
             }
         }
 
@@ -509,7 +509,7 @@ Values (@SicilNo,@FirstIN,'Giriş Yapıldı !!!')";
             try {
                 Process.Start("http://www.melnolor.example");
             } catch (Exception hata) {
-                ErrorLog.Write(hata.Message, this.Text, DateTime.Now.ToString());
+                ErrorLogger.WriteErrorLog(hata.Message, this.Text, DateTime.Now.ToString());
             }
         }
 

@@ -91,7 +91,7 @@ public sealed class MainForm : Form
     {
         try
         {
-            SqlConnection connection = new SqlConnection(ConnectionSettings.pn());
+            SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
             connection.Open();
             string selectCommand = AppConstants.dq + StringResolver.qz(1588916228);
             SqlDataAdapter adapter = new SqlDataAdapter(selectCommand, connection);
@@ -179,7 +179,7 @@ public sealed class MainForm : Form
     {
         try
         {
-            SqlConnection connection = new SqlConnection(ConnectionSettings.pn());
+            SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
             connection.Open();
             string selectCommand = string.Empty;
             string firmCode = null;
@@ -257,11 +257,11 @@ public sealed class MainForm : Form
     {
         try
         {
-            // The flag chooses which form the Import Rulesets item opens: AdminSettingsForm when
+            // The flag chooses which form the Import Rulesets item opens: SettingsForm when
             // it is true, MainMenuForm otherwise.
             if (AppConstants.dk)
             {
-                AdminSettingsForm adminSettingsForm = new AdminSettingsForm();
+                SettingsForm adminSettingsForm = new SettingsForm();
                 adminSettingsForm.Show();
             }
             else

@@ -38,7 +38,7 @@ public sealed class MainMenuForm : Form
     {
         try
         {
-            PrimaryForm next_form = new PrimaryForm();
+            MainForm next_form = new MainForm();
             next_form.Show();
             Close();
         }
@@ -51,7 +51,7 @@ public sealed class MainMenuForm : Form
     {
         try
         {
-            PrimaryForm next_form = new PrimaryForm();
+            MainForm next_form = new MainForm();
             next_form.Show();
             Close();
         }
@@ -64,7 +64,7 @@ public sealed class MainMenuForm : Form
     {
         try
         {
-            SecondaryForm next_form = new SecondaryForm();
+            AttendanceForm next_form = new AttendanceForm();
             next_form.Show();
             Close();
         }
@@ -77,7 +77,7 @@ public sealed class MainMenuForm : Form
     {
         try
         {
-            SecondaryForm next_form = new SecondaryForm();
+            AttendanceForm next_form = new AttendanceForm();
             next_form.Show();
             Close();
         }

@@ -48,7 +48,7 @@ public sealed class RecordsForm : Form
 	{
 		try
 		{
-			SqlConnection cn = new SqlConnection (ConnectionSettings.sqlStr());
+			SqlConnection cn = new SqlConnection (AppDatabase.GetConnectionString());
 			// The filter box text is put into the query with its quotes doubled by EscapeSql, so a
 			// name such as O'Brien still makes valid SQL.
 			string sql = " Select * from "+AppConstants.ListTable+StringResolver.Resolve(1588914385)+EscapeSql(Txtsupplier.Text)+StringResolver.Resolve(1588914234);
@@ -75,7 +75,7 @@ public sealed class RecordsForm : Form
 			// saved.
 			if (Txtsupplier.Text != String.Empty)
 			{
-				SqlConnection cn = new SqlConnection (ConnectionSettings.sqlStr());
+				SqlConnection cn = new SqlConnection (AppDatabase.GetConnectionString());
 				cn.Open();
 				// The new name is the same text used as the grid filter, so the grid shows the new
 				// row as soon as it reloads.
@@ -121,7 +121,7 @@ public sealed class RecordsForm : Form
 	{
 		try
 		{
-			SqlConnection cn1 = new SqlConnection (ConnectionSettings.sqlStr());
+			SqlConnection cn1 = new SqlConnection (AppDatabase.GetConnectionString());
 			cn1.Open();
 			
 			string sql1 = StringResolver.Resolve(1588914446)+AppConstants.NameColumn+StringResolver.Resolve(1588914531)+EscapeSql(Kd_Supl)+"'";
@@ -149,7 +149,7 @@ public sealed class RecordsForm : Form
 	public int RecordExists (string ctrl)
 	{
 		int ada = 0;			
-		SqlConnection cn1 = new SqlConnection (ConnectionSettings.sqlStr());
+		SqlConnection cn1 = new SqlConnection (AppDatabase.GetConnectionString());
 		cn1.Open();
 		// The check is limited to the selected key, so saving the same name again is refused,
 		// while the same name under another key is not checked.
@@ -224,7 +224,7 @@ public sealed class RecordsForm : Form
 	{
 		try
 		{
-			SqlConnection cn = new SqlConnection (ConnectionSettings.sqlStr());
+			SqlConnection cn = new SqlConnection (AppDatabase.GetConnectionString());
 			cn.Open();
 			string sql;
 			// Only rows with the selected key are changed. If nothing is selected, the key is
@@ -247,7 +247,7 @@ public sealed class RecordsForm : Form
 			// guard.
 			if (Kd_Supl != String.Empty)
 			{
-				SqlConnection cn1 = new SqlConnection (ConnectionSettings.sqlStr());
+				SqlConnection cn1 = new SqlConnection (AppDatabase.GetConnectionString());
 				cn1.Open();
 				string sql1 = AppConstants.DeleteStatement+" WHERE  "+
 				              "Kd_Supl='"+EscapeSql(Kd_Supl)+"'";
