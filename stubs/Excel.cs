@@ -57,6 +57,7 @@ namespace Microsoft.Office.Interop.Excel
     public class Worksheet
     {
         private readonly SortedDictionary<int, SortedDictionary<int, object>> rows = new SortedDictionary<int, SortedDictionary<int, object>>();
+        private int lastRow;
         private int lastColumn;
 
         /// <summary>
@@ -90,6 +91,10 @@ namespace Microsoft.Office.Interop.Excel
                 rows[row] = new SortedDictionary<int, object>();
             }
             rows[row][column] = value;
+            if (row > lastRow)
+            {
+                lastRow = row;
+            }
             if (column > lastColumn)
             {
                 lastColumn = column;
@@ -100,11 +105,6 @@ namespace Microsoft.Office.Interop.Excel
         private void Save()
         {
             StringBuilder text = new StringBuilder();
-            int lastRow = 0;
-            foreach (int row in rows.Keys)
-            {
-                lastRow = row;
-            }
             for (int row = 1; row <= lastRow; row++)
             {
                 string[] line = new string[lastColumn];

@@ -119,6 +119,8 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
     FILE *file;
     if (!text)
         text = calloc(1, 1);
+    if (!value)
+        value = "";
     line = find(text, section, key, &end, &old);
     free(old);
     local = local_path(path);
@@ -131,20 +133,20 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
     if (line) {
         char *next = strchr(line, '\n');
         fwrite(text, 1, line - text, file);
-        fprintf(file, "%s=%s\n", key, value ? value : "");
+        fprintf(file, "%s=%s\n", key, value);
         if (next)
             fputs(next + 1, file);
     } else if (end) {
         fwrite(text, 1, end - text, file);
         if (end > text && end[-1] != '\n')
             fputc('\n', file);
-        fprintf(file, "%s=%s\n", key, value ? value : "");
+        fprintf(file, "%s=%s\n", key, value);
         fputs(end, file);
     } else {
         fputs(text, file);
         if (*text && text[strlen(text) - 1] != '\n')
             fputc('\n', file);
-        fprintf(file, "[%s]\n%s=%s\n", section, key, value ? value : "");
+        fprintf(file, "[%s]\n%s=%s\n", section, key, value);
     }
     fclose(file);
     free(text);

@@ -104,6 +104,14 @@ internal static class App
             timer.Interval = 300;
             timer.Tick += delegate
             {
+                // One tick after the last step (or a failed one) the program is ended from here.
+                if (next == steps.Length || failure != null)
+                {
+                    timer.Stop();
+                    ended = false;
+                    Application.ExitThread();
+                    return;
+                }
                 try
                 {
                     steps[next++]();
@@ -112,15 +120,7 @@ internal static class App
                 {
                     failure = ex;
                 }
-                if (next == steps.Length || failure != null)
-                {
-                    timer.Stop();
-                    ended = false;
-                    Application.ExitThread();
-                }
             };
-            Array.Resize(ref steps, steps.Length + 1);
-            steps[steps.Length - 1] = delegate { };
             timer.Start();
             typeof(MainMenuForm).Assembly.GetType("Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
         }
