@@ -1,9 +1,10 @@
 /* Stand-in for the two INI functions of Windows' kernel32 that the forms import:
  * GetPrivateProfileString and WritePrivateProfileString, with the signatures they declare
  * (ANSI strings). The build compiles it into libkernel32.so beside the program, where Mono
- * finds it. As on Windows, section and key names match without regard to case, a missing file,
- * section or key gives the default, a write adds the section or key or replaces the value, and
- * the file is created but not its folder. Backslashes in the file's path are read as '/'. */
+ * finds it. As on Windows, section and key names match without regard to case, a missing or
+ * unreadable file, section or key gives the default, a write adds the section or key or replaces
+ * the value, and the file is created but not its folder. Backslashes in the file's path are read
+ * as '/'. */
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -30,9 +31,11 @@ static char *read_file(const char *path)
         fseek(file, 0, SEEK_END);
         size = ftell(file);
         fseek(file, 0, SEEK_SET);
-        text = calloc(size + 1, 1);
-        if (fread(text, 1, size, file) != (size_t)size)
-            text[0] = '\0';
+        text = calloc((size_t)size + 1, 1);
+        if (text && fread(text, 1, size, file) != (size_t)size) {
+            free(text);
+            text = NULL;
+        }
         fclose(file);
     }
     return text;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -109,5 +110,42 @@ public class DashboardTests : IDisposable
         Assert.Equal(new[] { "Please fill Description\n\n請輸入供應商名稱" }, App.MessagesShownBy(() => App.Click(suppliers, "btnSave_Click")));
         Assert.Equal(new[] { "Please select an item to delete\n\n請選擇要刪除的資料" }, App.MessagesShownBy(() => App.Click(suppliers, "btnDelete_Click")));
         Assert.Empty(App.Rows("SELECT * FROM tblSupplier"));
+    }
+
+    [Fact]
+    public void SupplierWindowStaysInItsEditWhenTheUpdateFails()
+    {
+        App.Sql("INSERT INTO tblSupplier (Des_Supl) VALUES ('Acme'), ('Bolt')");
+        App.Sql("CREATE UNIQUE INDEX OneName ON tblSupplier (Des_Supl)");
+        RecordsForm suppliers = App.Open(new RecordsForm());
+        // The grid's own query is hidden, so the row is chosen as a click on it would.
+        typeof(RecordsForm).GetField("Kd_Supl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(suppliers, "2");
+        App.Click(suppliers, "btnUpdate_Click");
+        App.Get<TextBox>(suppliers, "txkd").Text = "Acme";
+        Assert.Empty(App.MessagesShownBy(() => App.Click(suppliers, "btnUpdate_Click")));
+        Assert.False(App.Get<DataGridView>(suppliers, "dg1").Enabled);
+
+        App.Get<TextBox>(suppliers, "txkd").Text = "Bolts";
+        Assert.Equal(new[] { "Your record has been updated successfully\n\n資料修改成功。" }, App.MessagesShownBy(() => App.Click(suppliers, "btnUpdate_Click")));
+        Assert.True(App.Get<DataGridView>(suppliers, "dg1").Enabled);
+        Assert.Equal(new[] { new object[] { "Acme" }, new object[] { "Bolts" } }, App.Rows("SELECT Des_Supl FROM tblSupplier ORDER BY Kd_Supl"));
+    }
+
+    [Fact]
+    public void DetailWindowStaysInItsAddOrEditWhenTheSaveFails()
+    {
+        // The window's own queries are hidden, so each save fails and is logged.
+        DetailForm detail = App.Open(new DetailForm());
+        App.Click(detail, "AddButton_Click");
+        App.Get<TextBox>(detail, "codeTextBox").Text = "P1";
+        Assert.Empty(App.MessagesShownBy(() => App.Click(detail, "AddButton_Click")));
+        Assert.Equal("1588905988", App.Get<Button>(detail, "addButton").Text);
+
+        App.Click(detail, "ClearButton_Click");
+        App.Click(detail, "UpdateButton_Click");
+        App.Get<TextBox>(detail, "nameTextBox").Text = "Pump";
+        Assert.Empty(App.MessagesShownBy(() => App.Click(detail, "UpdateButton_Click")));
+        Assert.Equal("1588909105", App.Get<Button>(detail, "updateButton").Text);
+        Assert.False(App.Get<DataGridView>(detail, "recordsGrid").Enabled);
     }
 }

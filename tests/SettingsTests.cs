@@ -57,6 +57,22 @@ public class SettingsTests : IDisposable
     }
 
     [Fact]
+    public void SettingsWindowOpensEmptyWhenItsFileCannotBeWritten()
+    {
+        Directory.CreateDirectory(App.SharedIni);
+        try
+        {
+            SettingsForm settings = App.Open(new SettingsForm());
+            Assert.True(settings.Visible);
+            Assert.Equal("", App.Get<TextBox>(settings, "txGoProjectId").Text);
+        }
+        finally
+        {
+            Directory.Delete(App.SharedIni);
+        }
+    }
+
+    [Fact]
     public void DetailWindowWritesItsDefaultsWhenItsSettingsAreEmpty()
     {
         App.NewDatabase();

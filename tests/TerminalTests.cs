@@ -36,10 +36,15 @@ public class TerminalTests : IDisposable
         File.WriteAllText(App.TerminalIni, shippedSettings);
     }
 
-    private void Open(string inControl, string outControl)
+    private void Controls(string inControl, string outControl)
     {
         string settings = Regex.Replace(shippedSettings, "InControl=.*", "InControl=" + inControl);
         File.WriteAllText(App.TerminalIni, Regex.Replace(settings, "OutControl=.*", "OutControl=" + outControl));
+    }
+
+    private void Open(string inControl, string outControl)
+    {
+        Controls(inControl, outControl);
         terminal = App.Open(new AttendanceForm());
         App.Get<Timer>(terminal, "clockTimer").Stop();
     }
@@ -108,6 +113,31 @@ public class TerminalTests : IDisposable
         Assert.Equal("Ali 1001 '' " + day + " " + time, Swipe("1001"));
         Assert.Equal("ÇALIŞMA SAATLERİNE UYGUN DEĞİLDİR..!", Swipe("1001"));
         Assert.Equal(2, DayRows().Count);
+    }
+
+    [Fact]
+    public void ASecondVisitIsEnteredLeftAndGuardedOnItsOwnRow()
+    {
+        App.Sql("INSERT INTO [" + day + "] (SicilNo, FirstIN, LastOUT) VALUES ('1001', '08:00', '09:00')");
+        Open("True", "True");
+        string time = DateTime.Now.ToShortTimeString();
+        Assert.Equal("Ali 1001 '' " + day + " " + time, Swipe("1001"));
+        Assert.Equal("Ali 1001 -- " + day + " " + time, Swipe("1001"));
+        Controls("True", "False");
+        Assert.Equal("ÇALIŞMA SAATLERİNE UYGUN DEĞİLDİR..!", Swipe("1001"));
+        Assert.Equal(new[] { new object[] { "1001", "08:00", "09:00" }, new object[] { "1001", time, time } }, DayRows());
+    }
+
+    [Fact]
+    public void ASwipeWithNoDayTableIsLoggedWhicheverControlsAreOn()
+    {
+        App.Sql("DROP TABLE [" + day + "]");
+        Open("True", "False");
+        File.Delete(App.ErrorLog);
+        Swipe("1001");
+        Controls("True", "True");
+        Swipe("1001");
+        Assert.Equal(2, Regex.Matches(File.ReadAllText(App.ErrorLog), "no such table").Count);
     }
 
     [Fact]

@@ -182,7 +182,7 @@ using System.Diagnostics;
             try {
                 employeeName = string.Empty;
                 employeeNo = string.Empty;
-                SqlConnection baglanti = new SqlConnection(AppDatabase.GetConnectionString());
+                using SqlConnection baglanti = new SqlConnection(AppDatabase.GetConnectionString());
                 baglanti.Open();
                 SqlDataReader dr;
                 string query = "Select top 1 SicilNo,Name,SurName,UserType from Personel where SicilNo = @SicilNo";
@@ -309,25 +309,26 @@ using System.Diagnostics;
                     }
                 }
                
-            } catch (Exception) {
+            } catch (Exception hata) {
+                ErrorLogger.WriteErrorLog(hata.Message, this.Text, DateTime.Now.ToString());
             }
         }
 
 
 
         /// <summary>
-        /// True when the employee's first matching row in today's table has FirstIN or LastOUT
+        /// True when the employee's latest row in today's table has FirstIN or LastOUT
         /// equal to the current minute. For example, an entry stored at "08:15" blocks another
         /// swipe until the clock shows "08:16".
         /// </summary>
         private bool HasRecordAtCurrentTime()
         {
-            SqlConnection baglanti = new SqlConnection(AppDatabase.GetConnectionString());
+            using SqlConnection baglanti = new SqlConnection(AppDatabase.GetConnectionString());
             baglanti.Open();
             // The date is used as a bracketed identifier, so any "]" is doubled to keep it inside
             // the brackets. The registry number stays a parameter.
             string query = @"Select SicilNo, FirstIN, LastOUT from [" + currentDate.Replace("]", "]]") + @"] where (FirstIN <> '' or LastOUT <> '') 
-            and (@SicilNo = SicilNo)";
+            and (@SicilNo = SicilNo) order by sId desc";
             SqlCommand command = new SqlCommand(query, baglanti);
             command.Parameters.AddWithValue("@SicilNo", registryNoTextBox.Text);
             SqlDataReader dr = command.ExecuteReader();
@@ -358,7 +359,7 @@ using System.Diagnostics;
         private bool HasCompletedVisit()
         {
             try
-            {   SqlConnection baglanti = new SqlConnection(AppDatabase.GetConnectionString());
+            {   using SqlConnection baglanti = new SqlConnection(AppDatabase.GetConnectionString());
                 baglanti.Open();
                 string query = @"Select sId, SicilNo, FirstIN, LastOUT from  ["
                     + currentDate.Replace("]", "]]") + @"] where (FirstIN <> '' or LastOUT <> '') and (@SicilNo = SicilNo) and (FirstIN = '' or LastOUT = '')"; 
@@ -388,16 +389,16 @@ using System.Diagnostics;
         }
 
         /// <summary>
-        /// An entry is chosen when no row exists, or when the first row's LastOUT is anything other
+        /// An entry is chosen when no row exists, or when the latest row's LastOUT is anything other
         /// than the entry placeholder, so a closed visit starts a new row. An exit is chosen when
         /// the placeholder is present. If neither rule matches, nothing is written and no message
         /// is shown.
         /// </summary>
         private void RecordAttendance(string registryNo) {
             try {
-                SqlConnection baglanti = new SqlConnection(AppDatabase.GetConnectionString());
+                using SqlConnection baglanti = new SqlConnection(AppDatabase.GetConnectionString());
                 baglanti.Open();
-                string query = @"Select sId, SicilNo, FirstIN, LastOUT from [" + currentDate.Replace("]", "]]") + @"] where (@SicilNo = SicilNo)";
+                string query = @"Select sId, SicilNo, FirstIN, LastOUT from [" + currentDate.Replace("]", "]]") + @"] where (@SicilNo = SicilNo) order by sId desc";
                 SqlCommand command = new SqlCommand(query, baglanti);
                 command.Parameters.AddWithValue("@SicilNo", registryNoTextBox.Text);
                 SqlDataReader dr = command.ExecuteReader();
@@ -435,6 +436,7 @@ Values (@SicilNo,@FirstIN,'Giriş Yapıldı !!!')";
                     resetPending = 1;
                     // The image is cleared first so the status box repaints even when the same
                     // file is loaded again.
+                    statusPictureBox.Image?.Dispose();
                     statusPictureBox.Image = null;
                     statusPictureBox.Image = Image.FromFile(successImagePath);
                     this.messageLabel.Text = employeeName + " " + employeeNo + " '' " + currentDate + " " + currentTime;
@@ -443,7 +445,7 @@ Values (@SicilNo,@FirstIN,'Giriş Yapıldı !!!')";
                 {
                     baglanti.ConnectionString = AppDatabase.GetConnectionString();
                     baglanti.Open();
-                    string updateQuery = @"Update [" + currentDate.Replace("]", "]]") + @"] set [LastOUT] = @LastOUT where [SicilNo] = @SicilNo";
+                    string updateQuery = @"Update [" + currentDate.Replace("]", "]]") + @"] set [LastOUT] = @LastOUT where [SicilNo] = @SicilNo and [LastOUT] = 'Giriş Yapıldı !!!'";
                     command.CommandText = updateQuery; command.Connection = baglanti;
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@LastOUT", currentTime);
@@ -451,11 +453,13 @@ Values (@SicilNo,@FirstIN,'Giriş Yapıldı !!!')";
                     command.ExecuteNonQuery();
                     baglanti.Close();
                     resetPending = 1;
+                    statusPictureBox.Image?.Dispose();
                     statusPictureBox.Image = null;
                     statusPictureBox.Image = Image.FromFile(exitImagePath);
                     this.messageLabel.Text = employeeName + " " + employeeNo + " -- " + currentDate + " " + currentTime;
                 }
-            } catch (Exception) {
+            } catch (Exception hata) {
+                ErrorLogger.WriteErrorLog(hata.Message, this.Text, DateTime.Now.ToString());
             }
         }
 
@@ -497,6 +501,7 @@ Values (@SicilNo,@FirstIN,'Giriş Yapıldı !!!')";
                         this.resetTicks = 0;
                         registryNoTextBox.Text = string.Empty; messageLabel.Text = string.Empty;
                         this.registryNoTextBox.ReadOnly = false;
+                        this.statusPictureBox.Image?.Dispose();
                         this.statusPictureBox.Image = null;
                     }
                 }

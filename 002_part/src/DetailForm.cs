@@ -125,7 +125,7 @@ public sealed class DetailForm : Form
     {
         try
         {
-            SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
+            using SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
             connection.Open();
             SqlCommand command = new SqlCommand(StringResolver.qz(1588905697), connection);
             DataSet dataSet = new DataSet();
@@ -147,7 +147,7 @@ public sealed class DetailForm : Form
     {
         try
         {
-            SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
+            using SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
             connection.Open();
             string query = (StringResolver.qz(1588916334) + AppConstants.dx) + StringResolver.qz(1588905685);
             DataTable table = new DataTable();
@@ -181,7 +181,7 @@ public sealed class DetailForm : Form
     {
         try
         {
-            SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
+            using SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
             connection.Open();
             string query = StringResolver.qz(1588905932) + AppConstants.dy + StringResolver.qz(1588905776) + recordId + StringResolver.qz(1588905816);
             SqlCommand command = new SqlCommand(query, connection);
@@ -263,7 +263,7 @@ public sealed class DetailForm : Form
     {
         try
         {
-            SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
+            using SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
             connection.Open();
             string query = StringResolver.qz(1588906304) + codeTextBox.Text + StringResolver.qz(1588914598);
             SqlCommand command = new SqlCommand(query, connection);
@@ -279,7 +279,7 @@ public sealed class DetailForm : Form
         catch (Exception ex)
         {
             ErrorLogger.WriteErrorLog(ex.Message + Environment.NewLine + ex.StackTrace.ToString(), Text, DateTime.Now.ToString());
-            return false;
+            throw;
         }
     }
 
@@ -287,7 +287,7 @@ public sealed class DetailForm : Form
     {
         try
         {
-            SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
+            using SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
             connection.Open();
             string query = StringResolver.qz(1588906677) + AppConstants.dz + StringResolver.qz(1588906745) + nameTextBox.Text + StringResolver.qz(1588906553) + titleTextBox.Text + StringResolver.qz(1588906553) + codeTextBox.Text + StringResolver.qz(1588906498) + categoryComboBox.SelectedValue.ToString() + StringResolver.qz(1588906508) + contactTextBox.Text + StringResolver.qz(1588906553) + referenceTextBox.Text + StringResolver.qz(1588906553) + sourceTextBox.Text + StringResolver.qz(1588906553) + dateTextBox.Text + StringResolver.qz(1588906553) + addressTextBox.Text + StringResolver.qz(1588906553) + notesTextBox.Text + StringResolver.qz(1588906498) + Convert.ToInt32(activeCheckBox.Checked) + StringResolver.qz(1588914498);
             SqlCommand command = new SqlCommand(query, connection);
@@ -299,6 +299,7 @@ public sealed class DetailForm : Form
         catch (Exception ex)
         {
             ErrorLogger.WriteErrorLog(ex.Message, Text, DateTime.Now.ToString());
+            throw;
         }
     }
 
@@ -362,7 +363,7 @@ public sealed class DetailForm : Form
     {
         try
         {
-            SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
+            using SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
             connection.Open();
             string query = StringResolver.qz(1588906583) + nameTextBox.Text + StringResolver.qz(1588906938) + titleTextBox.Text + StringResolver.qz(1588906896) + codeTextBox.Text + StringResolver.qz(1588906981) + categoryComboBox.SelectedValue.ToString() + StringResolver.qz(1588906996) + contactTextBox.Text + StringResolver.qz(1588906952) + referenceTextBox.Text + StringResolver.qz(1588906972) + sourceTextBox.Text + StringResolver.qz(1588906798) + dateTextBox.Text + StringResolver.qz(1588906762) + addressTextBox.Text + StringResolver.qz(1588906783) + notesTextBox.Text + StringResolver.qz(1588906869) + Convert.ToInt32(activeCheckBox.Checked) + StringResolver.qz(1588915180) + selectedRecordId + StringResolver.qz(1588914498);
             SqlCommand command = new SqlCommand(query, connection);
@@ -375,6 +376,7 @@ public sealed class DetailForm : Form
         catch (Exception ex)
         {
             ErrorLogger.WriteErrorLog(ex.Message, Text, DateTime.Now.ToString());
+            throw;
         }
     }
 
@@ -385,7 +387,7 @@ public sealed class DetailForm : Form
             DialogResult answer = MessageBox.Show(StringResolver.qz(1588907136), StringResolver.qz(1588914005), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
             if (DialogResult.OK == answer)
             {
-                SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
+                using SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
                 connection.Open();
                 string query = (StringResolver.qz(1588907015) + selectedRecordId) + StringResolver.qz(1588914498);
                 SqlCommand command = new SqlCommand(query, connection);

@@ -91,7 +91,7 @@ public sealed class MainForm : Form
     {
         try
         {
-            SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
+            using SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
             connection.Open();
             string selectCommand = AppConstants.dq + StringResolver.qz(1588916228);
             SqlDataAdapter adapter = new SqlDataAdapter(selectCommand, connection);
@@ -179,7 +179,7 @@ public sealed class MainForm : Form
     {
         try
         {
-            SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
+            using SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
             connection.Open();
             string selectCommand = string.Empty;
             string firmCode = null;

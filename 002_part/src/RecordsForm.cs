@@ -13,8 +13,8 @@ public sealed class RecordsForm : Form
 {
 	/// <summary>
 	/// Key of the row last clicked in the grid, taken from its hidden first column. Empty means
-	/// nothing is selected. Delete refuses to run while it is empty, and it is cleared after each
-	/// save and delete.
+	/// nothing is selected. Delete and Update refuse to run while it is empty, and it is cleared
+	/// after each save and delete.
 	/// </summary>
 	private string Kd_Supl = "";
 	
@@ -75,7 +75,7 @@ public sealed class RecordsForm : Form
 			// saved.
 			if (Txtsupplier.Text != String.Empty)
 			{
-				SqlConnection cn = new SqlConnection (AppDatabase.GetConnectionString());
+				using SqlConnection cn = new SqlConnection (AppDatabase.GetConnectionString());
 				cn.Open();
 				// The new name is the same text used as the grid filter, so the grid shows the new
 				// row as soon as it reloads.
@@ -121,7 +121,7 @@ public sealed class RecordsForm : Form
 	{
 		try
 		{
-			SqlConnection cn1 = new SqlConnection (AppDatabase.GetConnectionString());
+			using SqlConnection cn1 = new SqlConnection (AppDatabase.GetConnectionString());
 			cn1.Open();
 			
 			string sql1 = StringResolver.Resolve(1588914446)+AppConstants.NameColumn+StringResolver.Resolve(1588914531)+EscapeSql(Kd_Supl)+"'";
@@ -149,7 +149,7 @@ public sealed class RecordsForm : Form
 	public int RecordExists (string ctrl)
 	{
 		int ada = 0;			
-		SqlConnection cn1 = new SqlConnection (AppDatabase.GetConnectionString());
+		using SqlConnection cn1 = new SqlConnection (AppDatabase.GetConnectionString());
 		cn1.Open();
 		// The check is limited to the selected key, so saving the same name again is refused,
 		// while the same name under another key is not checked.
@@ -172,7 +172,7 @@ public sealed class RecordsForm : Form
 			// The button caption holds the edit state. The first click unlocks the name box and
 			// locks the grid, Save and Delete, so the selected key cannot change during the edit.
 			// The second click commits the change.
-			if (btnUpd.Text == "Update Selected")
+			if (btnUpd.Text == "Update Selected" && Kd_Supl != String.Empty)
 			{
 				btnUpd.Text = StringResolver.Resolve(1588914854);
 				dg1.Enabled = false;
@@ -182,8 +182,8 @@ public sealed class RecordsForm : Form
 			}
 			else if (btnUpd.Text == StringResolver.Resolve(1588914854))
 			{
-				// UpdateRecord logs its own errors and does not rethrow them, so the success
-				// message and the unlock below run even when the update fails.
+				// UpdateRecord logs its errors and rethrows them, so a failed update skips the
+				// success message and the unlock below and the form stays in edit mode.
 				if (RecordExists(txkd.Text) == 0)
 				{
 					UpdateRecord();
@@ -224,11 +224,10 @@ public sealed class RecordsForm : Form
 	{
 		try
 		{
-			SqlConnection cn = new SqlConnection (AppDatabase.GetConnectionString());
+			using SqlConnection cn = new SqlConnection (AppDatabase.GetConnectionString());
 			cn.Open();
 			string sql;
-			// Only rows with the selected key are changed. If nothing is selected, the key is
-			// empty and the WHERE clause compares against an empty string.
+			// Only rows with the selected key are changed.
 			sql = "update "+AppConstants.UpdateTable+" set Des_Supl = '"+EscapeSql(txkd.Text)+"' where  Kd_Supl= '"+EscapeSql(Kd_Supl)+"'";
 			SqlCommand cmd = new SqlCommand (sql, cn);
 			cmd.ExecuteNonQuery();
@@ -237,17 +236,18 @@ public sealed class RecordsForm : Form
 		catch (Exception ex)
 		{
 			ErrorLogger.WriteErrorLog ( ex.Message, this.Text, System.DateTime.Now.ToString() );
+			throw;
 		}
 	}
 	private void btnDelete_Click(object sender, EventArgs e)
 	{
 		try
 		{
-			// This guard makes the empty key mean "no selection" for delete. Update has no such
-			// guard.
+			// This guard makes the empty key mean "no selection" for delete, as the first
+			// Update click does.
 			if (Kd_Supl != String.Empty)
 			{
-				SqlConnection cn1 = new SqlConnection (AppDatabase.GetConnectionString());
+				using SqlConnection cn1 = new SqlConnection (AppDatabase.GetConnectionString());
 				cn1.Open();
 				string sql1 = AppConstants.DeleteStatement+" WHERE  "+
 				              "Kd_Supl='"+EscapeSql(Kd_Supl)+"'";

@@ -11,6 +11,7 @@ using System.Runtime.InteropServices;
 public sealed class SettingsForm : Form
 {
     private System.ComponentModel.IContainer components;
+    private bool defaultsWritten;
     private GroupBox gbGoogleApps;
     private TextBox txGoDevSecret;
     private Label lGoDevSecret;
@@ -101,8 +102,9 @@ public sealed class SettingsForm : Form
             txGoSheetName.Text = (returnValue9.ToString());
             // Only the first key decides whether defaults are written. If it has a real value,
             // every other empty key stays empty and is not reseeded.
-            if (returnValue.ToString() == String.Empty || returnValue.ToString() == StringResolver.Resolve(1588915552))
+            if ((returnValue.ToString() == String.Empty || returnValue.ToString() == StringResolver.Resolve(1588915552)) && !defaultsWritten)
             {
+                defaultsWritten = true;
                 WritePrivateProfileString(StringResolver.Resolve(1588915638), StringResolver.Resolve(1588915593), StringResolver.Resolve(1588915560), System.Windows.Forms.Application.StartupPath + StringResolver.Resolve(1588920115));
                 WritePrivateProfileString(StringResolver.Resolve(1588915638), StringResolver.Resolve(1588915615), StringResolver.Resolve(1588915521), System.Windows.Forms.Application.StartupPath + StringResolver.Resolve(1588920115));
                 // Several defaults are prefixed with the startup folder, so they are absolute
@@ -115,10 +117,8 @@ public sealed class SettingsForm : Form
                 WritePrivateProfileString(StringResolver.Resolve(1588915638), StringResolver.Resolve(1588915503), System.Windows.Forms.Application.StartupPath + StringResolver.Resolve(1588915910), System.Windows.Forms.Application.StartupPath + StringResolver.Resolve(1588920115));
                 WritePrivateProfileString(StringResolver.Resolve(1588915638), StringResolver.Resolve(1588915518), System.Windows.Forms.Application.StartupPath + StringResolver.Resolve(1588915929), System.Windows.Forms.Application.StartupPath + StringResolver.Resolve(1588920115));
                 WritePrivateProfileString(StringResolver.Resolve(1588915638), StringResolver.Resolve(1588915473), System.Windows.Forms.Application.StartupPath + StringResolver.Resolve(1588915752), System.Windows.Forms.Application.StartupPath + StringResolver.Resolve(1588920115));
-                // The recursion stops only when the first key now reads back as neither empty nor
-                // the placeholder. If the write fails, or the stored default equals that
-                // placeholder, this call never ends and the stack overflows; that exception is
-                // caught and logged in the inner call's handler.
+                // The second pass reads the defaults back and sees defaultsWritten, so it cannot
+                // recurse further even when the write failed.
                 WindowsPDKS();
             }
         }
