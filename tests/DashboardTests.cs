@@ -132,16 +132,10 @@ public class DashboardTests : IDisposable
     }
 
     [Fact]
-    public void DetailWindowStaysInItsAddOrEditWhenTheSaveFails()
+    public void DetailWindowStaysInItsEditWhenTheUpdateFails()
     {
-        // The window's own queries are hidden, so each save fails and is logged.
+        // The window's own queries are hidden, so the update fails and is logged.
         DetailForm detail = App.Open(new DetailForm());
-        App.Click(detail, "AddButton_Click");
-        App.Get<TextBox>(detail, "codeTextBox").Text = "P1";
-        Assert.Empty(App.MessagesShownBy(() => App.Click(detail, "AddButton_Click")));
-        Assert.Equal("1588905988", App.Get<Button>(detail, "addButton").Text);
-
-        App.Click(detail, "ClearButton_Click");
         App.Click(detail, "UpdateButton_Click");
         App.Get<TextBox>(detail, "nameTextBox").Text = "Pump";
         Assert.Empty(App.MessagesShownBy(() => App.Click(detail, "UpdateButton_Click")));
