@@ -149,7 +149,7 @@ public sealed class DetailForm : Form
         {
             using SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
             connection.Open();
-            string query = (StringResolver.qz(1588916334) + AppConstants.dx) + StringResolver.qz(1588905685);
+            string query = (StringResolver.qz(1588916334) + AppConstants.DetailListTable) + StringResolver.qz(1588905685);
             DataTable table = new DataTable();
             SqlDataAdapter adapter = new SqlDataAdapter(query, connection);
             adapter.Fill(table);
@@ -183,14 +183,14 @@ public sealed class DetailForm : Form
         {
             using SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
             connection.Open();
-            string query = StringResolver.qz(1588905932) + AppConstants.dy + StringResolver.qz(1588905776) + recordId + StringResolver.qz(1588905816);
+            string query = StringResolver.qz(1588905932) + AppConstants.DetailCodeColumn + StringResolver.qz(1588905776) + recordId + StringResolver.qz(1588905816);
             SqlCommand command = new SqlCommand(query, connection);
             SqlDataReader reader = command.ExecuteReader();
             while (reader.Read())
             {
                 nameTextBox.Text = reader[StringResolver.qz(1588906160)].ToString();
                 titleTextBox.Text = reader[StringResolver.qz(1588906175)].ToString();
-                codeTextBox.Text = reader[AppConstants.dy].ToString();
+                codeTextBox.Text = reader[AppConstants.DetailCodeColumn].ToString();
                 categoryComboBox.SelectedValue = Convert.ToInt32(reader[StringResolver.qz(1588906124)].ToString());
                 contactTextBox.Text = reader[StringResolver.qz(1588906137)].ToString();
                 referenceTextBox.Text = reader[StringResolver.qz(1588906215)].ToString();
@@ -289,7 +289,7 @@ public sealed class DetailForm : Form
         {
             using SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
             connection.Open();
-            string query = StringResolver.qz(1588906677) + AppConstants.dz + StringResolver.qz(1588906745) + nameTextBox.Text + StringResolver.qz(1588906553) + titleTextBox.Text + StringResolver.qz(1588906553) + codeTextBox.Text + StringResolver.qz(1588906498) + categoryComboBox.SelectedValue.ToString() + StringResolver.qz(1588906508) + contactTextBox.Text + StringResolver.qz(1588906553) + referenceTextBox.Text + StringResolver.qz(1588906553) + sourceTextBox.Text + StringResolver.qz(1588906553) + dateTextBox.Text + StringResolver.qz(1588906553) + addressTextBox.Text + StringResolver.qz(1588906553) + notesTextBox.Text + StringResolver.qz(1588906498) + Convert.ToInt32(activeCheckBox.Checked) + StringResolver.qz(1588914498);
+            string query = StringResolver.qz(1588906677) + AppConstants.DetailInsertTable + StringResolver.qz(1588906745) + nameTextBox.Text + StringResolver.qz(1588906553) + titleTextBox.Text + StringResolver.qz(1588906553) + codeTextBox.Text + StringResolver.qz(1588906498) + categoryComboBox.SelectedValue.ToString() + StringResolver.qz(1588906508) + contactTextBox.Text + StringResolver.qz(1588906553) + referenceTextBox.Text + StringResolver.qz(1588906553) + sourceTextBox.Text + StringResolver.qz(1588906553) + dateTextBox.Text + StringResolver.qz(1588906553) + addressTextBox.Text + StringResolver.qz(1588906553) + notesTextBox.Text + StringResolver.qz(1588906498) + Convert.ToInt32(activeCheckBox.Checked) + StringResolver.qz(1588914498);
             SqlCommand command = new SqlCommand(query, connection);
             command.ExecuteNonQuery();
             connection.Close();

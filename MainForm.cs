@@ -93,7 +93,7 @@ public sealed class MainForm : Form
         {
             using SqlConnection connection = new SqlConnection(AppDatabase.GetConnectionString());
             connection.Open();
-            string selectCommand = AppConstants.dq + StringResolver.qz(1588916228);
+            string selectCommand = AppConstants.FirmListQuery + StringResolver.qz(1588916228);
             SqlDataAdapter adapter = new SqlDataAdapter(selectCommand, connection);
             DataTable dataTable = new DataTable();
             adapter.Fill(dataTable);
@@ -205,7 +205,7 @@ public sealed class MainForm : Form
             SqlDataAdapter adapter = new SqlDataAdapter(selectCommand, connection);
             // The null-coalescing keeps the parameter from carrying a CLR null, which AddWithValue
             // would not send as a value.
-            adapter.SelectCommand.Parameters.AddWithValue("@segment", (object) AppConstants.dr ?? string.Empty);
+            adapter.SelectCommand.Parameters.AddWithValue("@segment", (object) AppConstants.LotSegment ?? string.Empty);
             // Only the date part is passed, and the query casts both sides to date, so the time of
             // day on the picker never excludes rows from the chosen day.
             adapter.SelectCommand.Parameters.AddWithValue("@startDate", this.startDatePicker.Value.Date);
@@ -259,7 +259,7 @@ public sealed class MainForm : Form
         {
             // The flag chooses which form the Import Rulesets item opens: SettingsForm when
             // it is true, MainMenuForm otherwise.
-            if (AppConstants.dk)
+            if (AppConstants.IsAdmin)
             {
                 SettingsForm adminSettingsForm = new SettingsForm();
                 adminSettingsForm.Show();
