@@ -19,21 +19,21 @@ public sealed class RecordsForm : Form
 	private string Kd_Supl = "";
 	
 	private System.ComponentModel.IContainer components;
-	private System.Windows.Forms.GroupBox f1;
+	private System.Windows.Forms.GroupBox supplierGroupBox;
 	private System.Windows.Forms.Button btnSave;
 	private System.Windows.Forms.Button btnDel;
 	private System.Windows.Forms.TextBox Txtsupplier;
 	private System.Windows.Forms.Label Label2;
 	private System.Windows.Forms.Button btnUpd;
-	private System.Windows.Forms.TextBox txkd;
+	private System.Windows.Forms.TextBox selectedNameTextBox;
 	private System.Windows.Forms.Label label4;
-	private System.Windows.Forms.DataGridView dg1;
+	private System.Windows.Forms.DataGridView supplierGridView;
 	
 	public RecordsForm ()
 	{
-		Load_Components();
+		InitializeComponent();
 	}
-	private void Form1_Load (object sender, EventArgs e)
+	private void RecordsForm_Load (object sender, EventArgs e)
 	{
 		try
 		{
@@ -56,11 +56,11 @@ public sealed class RecordsForm : Form
 			DataSet ds1 = new DataSet ();
 			
 			da1.Fill ( ds1,"NAMA");
-			dg1.DataSource = ds1.Tables[0];
+			supplierGridView.DataSource = ds1.Tables[0];
 			// Column 0 holds the key that is read back on a cell click, so it is hidden but must
 			// stay first in the result set.
-			dg1.Columns[0].Visible = false;
-			dg1.Columns[1].HeaderText = "  "+"Detail Supplier 管理配置";
+			supplierGridView.Columns[0].Visible = false;
+			supplierGridView.Columns[1].HeaderText = "  "+"Detail Supplier 管理配置";
 		}
 		catch (Exception ex)
 		{
@@ -132,7 +132,7 @@ public sealed class RecordsForm : Form
 			// matches, it keeps its earlier text.
 			while (dr1.Read())
 			{
-				txkd.Text = dr1[AppConstants.NameColumn].ToString();
+				selectedNameTextBox.Text = dr1[AppConstants.NameColumn].ToString();
 				
 			}
 			cn1.Close();
@@ -175,16 +175,16 @@ public sealed class RecordsForm : Form
 			if (btnUpd.Text == "Update Selected" && Kd_Supl != String.Empty)
 			{
 				btnUpd.Text = StringResolver.Resolve(1588914854);
-				dg1.Enabled = false;
+				supplierGridView.Enabled = false;
 				btnSave.Enabled = false;
 				btnDel.Enabled = false;
-				txkd.Enabled = true;
+				selectedNameTextBox.Enabled = true;
 			}
 			else if (btnUpd.Text == StringResolver.Resolve(1588914854))
 			{
 				// UpdateRecord logs its errors and rethrows them, so a failed update skips the
 				// success message and the unlock below and the form stays in edit mode.
-				if (RecordExists(txkd.Text) == 0)
+				if (RecordExists(selectedNameTextBox.Text) == 0)
 				{
 					UpdateRecord();
 					ShowData();
@@ -196,15 +196,15 @@ public sealed class RecordsForm : Form
   MessageBoxIcon.Asterisk
 );
 					btnUpd.Text = "Update Selected";
-					dg1.Enabled = true;
+					supplierGridView.Enabled = true;
 					btnSave.Enabled = true;
 					btnDel.Enabled = true;
-					txkd.Enabled = false;
+					selectedNameTextBox.Enabled = false;
 				}
 				else
 				{
 					MessageBox.Show ( 
-    StringResolver.Resolve(1588914886) + txkd.Text + StringResolver.Resolve(1588914739),
+    StringResolver.Resolve(1588914886) + selectedNameTextBox.Text + StringResolver.Resolve(1588914739),
     "Data Error",
     MessageBoxButtons.OK,
     MessageBoxIcon.Asterisk
@@ -228,7 +228,7 @@ public sealed class RecordsForm : Form
 			cn.Open();
 			string sql;
 			// Only rows with the selected key are changed.
-			sql = "update "+AppConstants.UpdateTable+" set Des_Supl = '"+EscapeSql(txkd.Text)+"' where  Kd_Supl= '"+EscapeSql(Kd_Supl)+"'";
+			sql = "update "+AppConstants.UpdateTable+" set Des_Supl = '"+EscapeSql(selectedNameTextBox.Text)+"' where  Kd_Supl= '"+EscapeSql(Kd_Supl)+"'";
 			SqlCommand cmd = new SqlCommand (sql, cn);
 			cmd.ExecuteNonQuery();
 			cn.Close();
@@ -283,14 +283,14 @@ public sealed class RecordsForm : Form
 	}
 	
 	
-	private void Sektor_CellClick1(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+	private void supplierGridView_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 	{
 		try
 		{
 			
 			// A click on the column header gives RowIndex -1. The indexer then throws, the catch
 			// logs the error, and the current selection stays as it was.
-			Kd_Supl = dg1.Rows[e.RowIndex].Cells[0].Value.ToString();
+			Kd_Supl = supplierGridView.Rows[e.RowIndex].Cells[0].Value.ToString();
 			Record_getData();
 		}
 		catch (Exception ex)
@@ -301,7 +301,7 @@ public sealed class RecordsForm : Form
 	/// <summary>
 	/// The grid is requeried on every keystroke in the name box, including text set from code.
 	/// </summary>
-	private void text1_TextChanged(object sender, EventArgs e)
+	private void Txtsupplier_TextChanged(object sender, EventArgs e)
 	{
 		try
 		{
@@ -331,51 +331,51 @@ public sealed class RecordsForm : Form
 	
 	//------------- AUTO GENERATED CODE --------------
 	
-	private void Load_Components ()
+	private void InitializeComponent ()
 	{
 		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
 		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
 		System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RecordsForm));
-		this.f1 = new System.Windows.Forms.GroupBox();
-		this.txkd = new System.Windows.Forms.TextBox();
+		this.supplierGroupBox = new System.Windows.Forms.GroupBox();
+		this.selectedNameTextBox = new System.Windows.Forms.TextBox();
 		this.label4 = new System.Windows.Forms.Label();
 		this.btnSave = new System.Windows.Forms.Button();
 		this.btnUpd = new System.Windows.Forms.Button();
 		this.btnDel = new System.Windows.Forms.Button();
 		this.Txtsupplier = new System.Windows.Forms.TextBox();
 		this.Label2 = new System.Windows.Forms.Label();
-		this.dg1 = new System.Windows.Forms.DataGridView();
-		this.f1.SuspendLayout();
-		((System.ComponentModel.ISupportInitialize)(this.dg1)).BeginInit();
+		this.supplierGridView = new System.Windows.Forms.DataGridView();
+		this.supplierGroupBox.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)(this.supplierGridView)).BeginInit();
 		this.SuspendLayout();
 		
 		// 
 		// f1
 		// 
-		this.f1.BackColor = System.Drawing.Color.Transparent;
-		this.f1.Controls.Add(this.dg1);
-		this.f1.Controls.Add(this.btnUpd);
-		this.f1.Controls.Add(this.txkd);
-		this.f1.Controls.Add(this.label4);
-		this.f1.Controls.Add(this.btnDel);
-		this.f1.Controls.Add(this.btnSave);
-		this.f1.Controls.Add(this.Txtsupplier);
-		this.f1.Controls.Add(this.Label2);
-		this.f1.Location = new System.Drawing.Point(14, 14);
-		this.f1.Name = "f1";
-		this.f1.Size = new System.Drawing.Size(334, 412);
-		this.f1.TabIndex = 3;
-		this.f1.TabStop = false;
-		this.f1.Text = "供應商 (Supplier)";
+		this.supplierGroupBox.BackColor = System.Drawing.Color.Transparent;
+		this.supplierGroupBox.Controls.Add(this.supplierGridView);
+		this.supplierGroupBox.Controls.Add(this.btnUpd);
+		this.supplierGroupBox.Controls.Add(this.selectedNameTextBox);
+		this.supplierGroupBox.Controls.Add(this.label4);
+		this.supplierGroupBox.Controls.Add(this.btnDel);
+		this.supplierGroupBox.Controls.Add(this.btnSave);
+		this.supplierGroupBox.Controls.Add(this.Txtsupplier);
+		this.supplierGroupBox.Controls.Add(this.Label2);
+		this.supplierGroupBox.Location = new System.Drawing.Point(14, 14);
+		this.supplierGroupBox.Name = "f1";
+		this.supplierGroupBox.Size = new System.Drawing.Size(334, 412);
+		this.supplierGroupBox.TabIndex = 3;
+		this.supplierGroupBox.TabStop = false;
+		this.supplierGroupBox.Text = "供應商 (Supplier)";
 		
 		// 
 		// txkd
 		// 
-		this.txkd.Enabled = false;
-		this.txkd.Location = new System.Drawing.Point(51, 309);
-		this.txkd.Name = "txkd";
-		this.txkd.Size = new System.Drawing.Size(275, 21);
-		this.txkd.TabIndex = 39;
+		this.selectedNameTextBox.Enabled = false;
+		this.selectedNameTextBox.Location = new System.Drawing.Point(51, 309);
+		this.selectedNameTextBox.Name = "txkd";
+		this.selectedNameTextBox.Size = new System.Drawing.Size(275, 21);
+		this.selectedNameTextBox.TabIndex = 39;
 		
 		// 
 		// label4
@@ -430,7 +430,7 @@ public sealed class RecordsForm : Form
 		this.Txtsupplier.Name = "Txtsupplier";
 		this.Txtsupplier.Size = new System.Drawing.Size(142, 21);
 		this.Txtsupplier.TabIndex = 1;
-		this.Txtsupplier.TextChanged += new System.EventHandler(this.text1_TextChanged);
+		this.Txtsupplier.TextChanged += new System.EventHandler(this.Txtsupplier_TextChanged);
 		
 		// 
 		// Label2
@@ -445,12 +445,12 @@ public sealed class RecordsForm : Form
 		// 
 		// dg1
 		// 
-		this.dg1.AllowUserToAddRows = false;
-		this.dg1.AllowUserToResizeColumns = false;
-		this.dg1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-		this.dg1.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
-		this.dg1.BackgroundColor = System.Drawing.Color.White;
-		this.dg1.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.SingleHorizontal;
+		this.supplierGridView.AllowUserToAddRows = false;
+		this.supplierGridView.AllowUserToResizeColumns = false;
+		this.supplierGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+		this.supplierGridView.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
+		this.supplierGridView.BackgroundColor = System.Drawing.Color.White;
+		this.supplierGridView.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.SingleHorizontal;
 		dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 		dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
 		dataGridViewCellStyle1.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
@@ -459,9 +459,9 @@ public sealed class RecordsForm : Form
 		dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
 		dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
 		dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-		this.dg1.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
-		this.dg1.ColumnHeadersHeight = 35;
-		this.dg1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+		this.supplierGridView.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+		this.supplierGridView.ColumnHeadersHeight = 35;
+		this.supplierGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
 		dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 		dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
 		dataGridViewCellStyle2.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
@@ -470,16 +470,16 @@ public sealed class RecordsForm : Form
 		dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.SteelBlue;
 		dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.White;
 		dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-		this.dg1.DefaultCellStyle = dataGridViewCellStyle2;
-		this.dg1.Location = new System.Drawing.Point(10, 57);
-		this.dg1.MultiSelect = false;
-		this.dg1.Name = "dg1";
-		this.dg1.ReadOnly = true;
-		this.dg1.RowHeadersVisible = false;
-		this.dg1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-		this.dg1.Size = new System.Drawing.Size(323, 246);
-		this.dg1.TabIndex = 43;
-		this.dg1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Sektor_CellClick1);
+		this.supplierGridView.DefaultCellStyle = dataGridViewCellStyle2;
+		this.supplierGridView.Location = new System.Drawing.Point(10, 57);
+		this.supplierGridView.MultiSelect = false;
+		this.supplierGridView.Name = "dg1";
+		this.supplierGridView.ReadOnly = true;
+		this.supplierGridView.RowHeadersVisible = false;
+		this.supplierGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+		this.supplierGridView.Size = new System.Drawing.Size(323, 246);
+		this.supplierGridView.TabIndex = 43;
+		this.supplierGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.supplierGridView_CellClick);
 		// 
 		// RecordsForm
 		// 
@@ -487,7 +487,7 @@ public sealed class RecordsForm : Form
 		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 		this.ClientSize = new System.Drawing.Size(360, 440);
-		this.Controls.Add(this.f1);
+		this.Controls.Add(this.supplierGroupBox);
 		this.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 		this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -498,10 +498,10 @@ public sealed class RecordsForm : Form
 		this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 		this.Text = "Supplier 管理配置";
 		this.TopMost = true;
-		this.Load += new System.EventHandler(this.Form1_Load);
-		this.f1.ResumeLayout(false);
-		this.f1.PerformLayout();
-		((System.ComponentModel.ISupportInitialize)(this.dg1)).EndInit();
+		this.Load += new System.EventHandler(this.RecordsForm_Load);
+		this.supplierGroupBox.ResumeLayout(false);
+		this.supplierGroupBox.PerformLayout();
+		((System.ComponentModel.ISupportInitialize)(this.supplierGridView)).EndInit();
 		this.ResumeLayout(false);
 	}
 }

@@ -121,13 +121,13 @@ public class DashboardTests : IDisposable
         // The grid's own query is hidden, so the row is chosen as a click on it would.
         typeof(RecordsForm).GetField("Kd_Supl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(suppliers, "2");
         App.Click(suppliers, "btnUpdate_Click");
-        App.Get<TextBox>(suppliers, "txkd").Text = "Acme";
+        App.Get<TextBox>(suppliers, "selectedNameTextBox").Text = "Acme";
         Assert.Empty(App.MessagesShownBy(() => App.Click(suppliers, "btnUpdate_Click")));
-        Assert.False(App.Get<DataGridView>(suppliers, "dg1").Enabled);
+        Assert.False(App.Get<DataGridView>(suppliers, "supplierGridView").Enabled);
 
-        App.Get<TextBox>(suppliers, "txkd").Text = "Bolts";
+        App.Get<TextBox>(suppliers, "selectedNameTextBox").Text = "Bolts";
         Assert.Equal(new[] { "Your record has been updated successfully\n\n資料修改成功。" }, App.MessagesShownBy(() => App.Click(suppliers, "btnUpdate_Click")));
-        Assert.True(App.Get<DataGridView>(suppliers, "dg1").Enabled);
+        Assert.True(App.Get<DataGridView>(suppliers, "supplierGridView").Enabled);
         Assert.Equal(new[] { new object[] { "Acme" }, new object[] { "Bolts" } }, App.Rows("SELECT Des_Supl FROM tblSupplier ORDER BY Kd_Supl"));
     }
 
