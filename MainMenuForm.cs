@@ -86,13 +86,13 @@ public sealed class MainMenuForm : Form
             ErrorLogger.WriteErrorLog(ex.Message + Environment.NewLine + ex.StackTrace.ToString(), this.Text, System.DateTime.Now.ToString());
         }
     }
-    private void MainForm_Load(object obj, EventArgs e)
+    private void MainMenuForm_Load(object obj, EventArgs e)
     {
         try
         {
             this.Text = StringResolver.Resolve(1588904054) + GetProductName() + StringResolver.Resolve(1588904006);
             lCopyRight.Text = lCopyRight.Text.Replace(StringResolver.Resolve(1588919755), GetProductName());
-            this.WindowsPDKS();
+            this.RegisterApplicationName();
         }
         catch (Exception ex)
         {
@@ -103,7 +103,7 @@ public sealed class MainMenuForm : Form
     /// Writes the key only when it is absent or empty, so a value edited by hand in the INI file is
     /// kept.
     /// </summary>
-    private void WindowsPDKS()
+    private void RegisterApplicationName()
     {
         try
         {
@@ -128,7 +128,7 @@ public sealed class MainMenuForm : Form
     {
         try
         {
-            FileInfo fileInfo = new FileInfo(System.Windows.Forms.Application.ExecutablePath.ToString());
+            FileInfo fileInfo = new FileInfo(System.Windows.Forms.Application.ExecutablePath);
             return fileInfo.Name.Replace(StringResolver.Resolve(1588910774), String.Empty).Replace(StringResolver.Resolve(1588910723), String.Empty);
         }
         catch (Exception ex)
@@ -151,7 +151,7 @@ public sealed class MainMenuForm : Form
     /// Hands a resolved string to the shell. Failures, such as no registered handler for it, are
     /// only logged.
     /// </summary>
-    private void InformationTerminal(object sender, EventArgs e)
+    private void LInformationTerminal_Click(object sender, EventArgs e)
     {
         try
         {
@@ -206,7 +206,7 @@ public sealed class MainMenuForm : Form
         this.lInformationTerminal.Size = new System.Drawing.Size(46, 15);
         this.lInformationTerminal.TabIndex = 6;
         this.lInformationTerminal.Text = StringResolver.Resolve(1588904440);
-        this.lInformationTerminal.Click += new System.EventHandler(this.InformationTerminal);
+        this.lInformationTerminal.Click += new System.EventHandler(this.LInformationTerminal_Click);
         this.pbTerminal.Image = ((System.Drawing.Image)(componentResourceManager.GetObject(StringResolver.Resolve(1588914337))));
         this.pbTerminal.Location = new System.Drawing.Point(15, 19);
         this.pbTerminal.Name = StringResolver.Resolve(1588914361);
@@ -284,7 +284,7 @@ public sealed class MainMenuForm : Form
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
         this.Text = StringResolver.Resolve(1588904686);
         this.TopMost = true;
-        base.Load += new System.EventHandler(this.MainForm_Load);
+        base.Load += new System.EventHandler(this.MainMenuForm_Load);
         this.gbTerminal.ResumeLayout(false);
         this.gbTerminal.PerformLayout();
         ((System.ComponentModel.ISupportInitialize)(this.pbTerminal)).EndInit();

@@ -52,11 +52,11 @@ public sealed class SettingsForm : Form
     /// Exceptions are logged rather than shown, so a failed load leaves the boxes blank without
     /// telling the user.
     /// </summary>
-    private void FrmSettings_Load(object sender, EventArgs e)
+    private void SettingsForm_Load(object sender, EventArgs e)
     {
         try
         {
-            WindowsPDKS();
+            LoadSettings();
         }
         catch (Exception ex)
         {
@@ -67,7 +67,7 @@ public sealed class SettingsForm : Form
     /// Reads all nine keys into their boxes, then seeds defaults when the first key is empty or
     /// holds a particular placeholder value, and reads once more.
     /// </summary>
-    private void WindowsPDKS()
+    private void LoadSettings()
     {
         try
         {
@@ -119,7 +119,7 @@ public sealed class SettingsForm : Form
                 WritePrivateProfileString(StringResolver.Resolve(1588915638), StringResolver.Resolve(1588915473), System.Windows.Forms.Application.StartupPath + StringResolver.Resolve(1588915752), System.Windows.Forms.Application.StartupPath + StringResolver.Resolve(1588920115));
                 // The second pass reads the defaults back and sees defaultsWritten, so it cannot
                 // recurse further even when the write failed.
-                WindowsPDKS();
+                LoadSettings();
             }
         }
         catch (Exception ex)
@@ -133,7 +133,7 @@ public sealed class SettingsForm : Form
     /// Writes every box back as it stands, empty ones included. An empty first value makes the next
     /// load overwrite all nine keys with defaults.
     /// </summary>
-    private void SaveWindows(object sender, EventArgs e)
+    private void SaveSettings(object sender, EventArgs e)
     {
         try
         {
@@ -230,7 +230,7 @@ public sealed class SettingsForm : Form
         this.btSimpan.TabIndex = 16;
         this.btSimpan.Text = StringResolver.Resolve(1588916201);
         this.btSimpan.UseVisualStyleBackColor = true;
-        this.btSimpan.Click += new System.EventHandler(this.SaveWindows);
+        this.btSimpan.Click += new System.EventHandler(this.SaveSettings);
         this.txGoSecret.Location = new System.Drawing.Point(21, 369);
         this.txGoSecret.Name = StringResolver.Resolve(1588916212);
         this.txGoSecret.Size = new System.Drawing.Size(872, 21);
@@ -326,7 +326,7 @@ public sealed class SettingsForm : Form
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
         this.Text = StringResolver.Resolve(1588908485);
         this.TopMost = true;
-        base.Load += new System.EventHandler(this.FrmSettings_Load);
+        base.Load += new System.EventHandler(this.SettingsForm_Load);
         this.gbGoogleApps.ResumeLayout(false);
         this.gbGoogleApps.PerformLayout();
         this.ResumeLayout(false);

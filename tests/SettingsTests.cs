@@ -48,7 +48,7 @@ public class SettingsTests : IDisposable
         Assert.Contains("1588915615=1588915521", File.ReadAllText(App.SharedIni));
 
         App.Get<TextBox>(settings, "txGoAppsID").Text = "changed by the user";
-        Assert.Equal(new[] { "1588915771" }, App.MessagesShownBy(() => App.Click(settings, "SaveWindows")));
+        Assert.Equal(new[] { "1588915771" }, App.MessagesShownBy(() => App.Click(settings, "SaveSettings")));
         settings.Dispose();
 
         SettingsForm reopened = App.Open(new SettingsForm());
