@@ -60,9 +60,9 @@ using System.Diagnostics;
         /// </summary>
         bool defaultsWritten = false;
         [DllImport("kernel32", EntryPoint = "WritePrivateProfileString")]
-        private static extern long WritePrivateProfileString(string p0, string p1, string p2, string p3);
+        private static extern long WritePrivateProfileString(string section, string key, string value, string filePath);
         [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
-        private static extern int GetPrivateProfileString(string p0, string p1, string p2,StringBuilder p3, int p4, string p5);
+        private static extern int GetPrivateProfileString(string section, string key, string defaultValue, StringBuilder result, int size, string filePath);
 
         public AttendanceForm() {
             InitializeComponent();
@@ -97,36 +97,36 @@ using System.Diagnostics;
         /// </summary>
         private void LoadSettings() {
             try {
-                StringBuilder sbR = new StringBuilder(256);
-                GetPrivateProfileString("PdksSolar", "Titel", string.Empty, sbR, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
-                this.titleText = sbR.ToString();
-                StringBuilder sbR1 = new StringBuilder(256);
-                GetPrivateProfileString("PdksSolar", "Explanation", string.Empty, sbR1, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
+                StringBuilder titleBuffer = new StringBuilder(256);
+                GetPrivateProfileString("PdksSolar", "Titel", string.Empty, titleBuffer, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
+                this.titleText = titleBuffer.ToString();
+                StringBuilder explanationBuffer = new StringBuilder(256);
+                GetPrivateProfileString("PdksSolar", "Explanation", string.Empty, explanationBuffer, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
                 // The title is Titel, then two spaces, then Explanation. If both are empty the
                 // result is exactly "  ", which the defaults check below also treats as unset.
-                this.titleText = titleText+ "  " + sbR1.ToString();
+                this.titleText = titleText+ "  " + explanationBuffer.ToString();
 
-                StringBuilder sbR2 = new StringBuilder(256);
-                GetPrivateProfileString("PdksSolar", "Image1", string.Empty, sbR2, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
-                this.image1Path = sbR2.ToString();
-                StringBuilder sbR3 = new StringBuilder(256);
-                GetPrivateProfileString("PdksSolar", "Image2", string.Empty, sbR3, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
-                image2Path = sbR3.ToString();
-                StringBuilder sbR4 = new StringBuilder(256);
-                GetPrivateProfileString("PdksSolar", "Background", string.Empty, sbR4, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
-                backgroundPath = sbR4.ToString();
-                StringBuilder sbR5 = new StringBuilder(256);
-                GetPrivateProfileString("PdksSolar", "Title", string.Empty, sbR5, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
-                promptText = sbR5.ToString();
-                StringBuilder sbR6 = new StringBuilder(256);
-                GetPrivateProfileString("PdksSolar", "Success", string.Empty, sbR6, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
-                successImagePath = sbR6.ToString();
-                StringBuilder sbR7 = new StringBuilder(256);
-                GetPrivateProfileString("PdksSolar", "BKG", string.Empty, sbR7, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
-                exitImagePath = sbR7.ToString();
-                StringBuilder sbR8 = new StringBuilder(256);
-                GetPrivateProfileString("PdksSolar", "UNKNOWN", string.Empty, sbR8, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
-                this.unknownImagePath = sbR8.ToString();
+                StringBuilder image1Buffer = new StringBuilder(256);
+                GetPrivateProfileString("PdksSolar", "Image1", string.Empty, image1Buffer, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
+                this.image1Path = image1Buffer.ToString();
+                StringBuilder image2Buffer = new StringBuilder(256);
+                GetPrivateProfileString("PdksSolar", "Image2", string.Empty, image2Buffer, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
+                image2Path = image2Buffer.ToString();
+                StringBuilder backgroundBuffer = new StringBuilder(256);
+                GetPrivateProfileString("PdksSolar", "Background", string.Empty, backgroundBuffer, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
+                backgroundPath = backgroundBuffer.ToString();
+                StringBuilder promptBuffer = new StringBuilder(256);
+                GetPrivateProfileString("PdksSolar", "Title", string.Empty, promptBuffer, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
+                promptText = promptBuffer.ToString();
+                StringBuilder successBuffer = new StringBuilder(256);
+                GetPrivateProfileString("PdksSolar", "Success", string.Empty, successBuffer, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
+                successImagePath = successBuffer.ToString();
+                StringBuilder exitImageBuffer = new StringBuilder(256);
+                GetPrivateProfileString("PdksSolar", "BKG", string.Empty, exitImageBuffer, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
+                exitImagePath = exitImageBuffer.ToString();
+                StringBuilder unknownBuffer = new StringBuilder(256);
+                GetPrivateProfileString("PdksSolar", "UNKNOWN", string.Empty, unknownBuffer, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
+                this.unknownImagePath = unknownBuffer.ToString();
                 // On first run (no title configured), defaults are written and settings are read
                 // again. The second pass sees defaultsWritten and cannot recurse further.
                 if ((this.titleText == string.Empty || this.titleText  == "  ") && !defaultsWritten) 
@@ -147,17 +147,17 @@ using System.Diagnostics;
                 titleLabel.Text = titleText;
                 // Image.FromFile throws for a missing file. The catch then logs it, and any
                 // assignments after the failing one are skipped.
-                if (image1Path.ToString()!=string.Empty)
+                if (image1Path!=string.Empty)
                headerPictureBox1.Image =Image.FromFile(image1Path);
 
-                if (image2Path.ToString() != string.Empty)
+                if (image2Path != string.Empty)
                     headerPictureBox2.Image = Image.FromFile(image2Path);
 
                 promptLabel.Text = promptText;
-                if (backgroundPath.ToString() != string.Empty)
+                if (backgroundPath != string.Empty)
                     backgroundPictureBox.Image = Image.FromFile(backgroundPath);
 
-                if (backgroundPath.ToString() != string.Empty) {
+                if (backgroundPath != string.Empty) {
                     backgroundPictureBox.Image = Image.FromFile(backgroundPath);
 			this.BackgroundImage = backgroundPictureBox.Image;
 		}
@@ -216,8 +216,8 @@ using System.Diagnostics;
         private DateTime GetNetworkTime() {
             try {
                 string response;
-                StringBuilder sbR = new StringBuilder(256);
-                GetPrivateProfileString("PdksSolar", "TimeUse", string.Empty, sbR, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
+                StringBuilder timeUseBuffer = new StringBuilder(256);
+                GetPrivateProfileString("PdksSolar", "TimeUse", string.Empty, timeUseBuffer, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
 
 
                 TcpClient client = new TcpClient("time.nist.gov", 13);
@@ -230,7 +230,7 @@ using System.Diagnostics;
                     DateTime dateTime = Convert.ToDateTime(response);
                     // For example, TimeUse = 1 adds 3 hours. An empty or non-numeric TimeUse
                     // throws here, so the local-time fallback is used.
-                    dateTime = dateTime.AddHours(2 + Convert.ToInt32(sbR.ToString()));
+                    dateTime = dateTime.AddHours(2 + Convert.ToInt32(timeUseBuffer.ToString()));
                     return dateTime;
                 }
             } catch (Exception hata) {
@@ -249,9 +249,9 @@ using System.Diagnostics;
         /// </summary>
         private void ProcessAttendance() {
             try {
-                StringBuilder szA = new StringBuilder(256);
-                GetPrivateProfileString("PdksSolar", "TimeType", string.Empty, szA, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
-                if(szA.ToString()=="1") {
+                StringBuilder timeTypeBuffer = new StringBuilder(256);
+                GetPrivateProfileString("PdksSolar", "TimeType", string.Empty, timeTypeBuffer, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
+                if(timeTypeBuffer.ToString()=="1") {
                     networkTime = GetNetworkTime();
                     // Short date and short time strings are used. The date string must match an
                     // existing table name, and the time has minute resolution.
@@ -263,13 +263,13 @@ using System.Diagnostics;
                     currentTime = DateTime.Now.ToShortTimeString();
                 }
 
-                StringBuilder sbR = new StringBuilder(256);
-                GetPrivateProfileString("PdksSolar", "InControl", string.Empty, sbR, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
-                StringBuilder sbR1 = new StringBuilder(256);
-                GetPrivateProfileString("PdksSolar", "OutControl", string.Empty, sbR1, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
-                if (sbR.ToString()== "True")
+                StringBuilder inControlBuffer = new StringBuilder(256);
+                GetPrivateProfileString("PdksSolar", "InControl", string.Empty, inControlBuffer, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
+                StringBuilder outControlBuffer = new StringBuilder(256);
+                GetPrivateProfileString("PdksSolar", "OutControl", string.Empty, outControlBuffer, 255, Application.StartupPath + "\\..\\Docs\\girisCikisV2.ini");
+                if (inControlBuffer.ToString()== "True")
                 {
-                    if (sbR1.ToString() == "True")
+                    if (outControlBuffer.ToString() == "True")
                     {
                         RecordAttendance(registryNoTextBox.Text);
                     }
