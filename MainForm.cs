@@ -205,7 +205,7 @@ public sealed class MainForm : Form
             SqlDataAdapter adapter = new SqlDataAdapter(selectCommand, connection);
             // The null-coalescing keeps the parameter from carrying a CLR null, which AddWithValue
             // would not send as a value.
-            adapter.SelectCommand.Parameters.AddWithValue("@segment", (object) AppConstants.LotSegment ?? string.Empty);
+            adapter.SelectCommand.Parameters.AddWithValue("@segment", AppConstants.LotSegment ?? string.Empty);
             // Only the date part is passed, and the query casts both sides to date, so the time of
             // day on the picker never excludes rows from the chosen day.
             adapter.SelectCommand.Parameters.AddWithValue("@startDate", this.startDatePicker.Value.Date);
@@ -220,7 +220,6 @@ public sealed class MainForm : Form
             adapter.SelectCommand.Parameters.AddWithValue("@lotNo", this.lotNoTextBox.Text ?? string.Empty);
             adapter.Fill(table);
             this.lotsGridView.DataSource = table;
-            connection.Close();
             connection.Close();
             // The grid does not allow adding rows, so no new-row placeholder is present and
             // Rows.Count is exactly the number of returned lots.
@@ -451,7 +450,6 @@ public sealed class MainForm : Form
             int row = 1;
             int columnIndex = 0;
             int rowIndex = 0;
-            columnIndex = 0;
             while (columnIndex < this.lotsGridView.Columns.Count)
             {
                 Excel.Range cell = (Excel.Range) worksheet.Cells[row, firstColumn + columnIndex];
@@ -459,7 +457,6 @@ public sealed class MainForm : Form
                 columnIndex++;
             }
             row++;
-            rowIndex = 0;
             while (rowIndex < this.lotsGridView.Rows.Count)
             {
                 columnIndex = 0;
@@ -558,9 +555,7 @@ public sealed class MainForm : Form
         this.splitContainer.SuspendLayout();
         ((ISupportInitialize) this.lotsGridView).BeginInit();
         base.SuspendLayout();
-        ToolStripItemCollection items = this.gridContextMenu.Items;
-        ToolStripItem[] toolStripItemArray1 = new ToolStripItem[] { this.viewContextMenuItem, this.contextMenuSeparator, this.exportToExcelContextMenuItem };
-        items.AddRange(toolStripItemArray1);
+        this.gridContextMenu.Items.AddRange(new ToolStripItem[] { this.viewContextMenuItem, this.contextMenuSeparator, this.exportToExcelContextMenuItem });
         this.gridContextMenu.Name = "contextMenuStrip1";
         this.gridContextMenu.Size = new Size(0xb1, 0x36);
         this.viewContextMenuItem.Image = (Image) manager.GetObject("mp.Image");
@@ -579,9 +574,7 @@ public sealed class MainForm : Form
         this.mainMenuStrip.BackgroundImageLayout = ImageLayout.Stretch;
         this.mainMenuStrip.ContextMenuStrip = this.gridContextMenu;
         this.mainMenuStrip.Font = new Font("Verdana", 9f, FontStyle.Regular, GraphicsUnit.Point, 0xa2);
-        ToolStripItemCollection items2 = this.mainMenuStrip.Items;
-        ToolStripItem[] toolStripItems = new ToolStripItem[] { this.fileMenuItem, this.taskMenuItem, this.processMenuItem, this.queriesMenuItem, this.activitiesMenuItem, this.analyzeViewMenuItem, this.othersMenuItem, this.helpMenuItem };
-        items2.AddRange(toolStripItems);
+        this.mainMenuStrip.Items.AddRange(new ToolStripItem[] { this.fileMenuItem, this.taskMenuItem, this.processMenuItem, this.queriesMenuItem, this.activitiesMenuItem, this.analyzeViewMenuItem, this.othersMenuItem, this.helpMenuItem });
         this.mainMenuStrip.Location = new Point(0, 0);
         this.mainMenuStrip.Name = "menuStrip1";
         this.mainMenuStrip.Padding = new Padding(7, 2, 0, 2);
@@ -590,9 +583,7 @@ public sealed class MainForm : Form
         this.mainMenuStrip.Text = "menuStrip1";
         this.fileMenuItem.BackColor = Color.Transparent;
         this.fileMenuItem.BackgroundImageLayout = ImageLayout.Stretch;
-        ToolStripItemCollection dropDownItems = this.fileMenuItem.DropDownItems;
-        ToolStripItem[] toolStripItemArray3 = new ToolStripItem[] { this.exportToExcelMenuItem };
-        dropDownItems.AddRange(toolStripItemArray3);
+        this.fileMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.exportToExcelMenuItem });
         this.fileMenuItem.Name = "fileToolStripMenuItem";
         this.fileMenuItem.Size = new Size(0x4d, 20);
         this.fileMenuItem.Text = "View";
@@ -604,9 +595,7 @@ public sealed class MainForm : Form
         this.exportToExcelMenuItem.Text = "Export To Excel";
         this.exportToExcelMenuItem.Click += new EventHandler(this.exportToExcelMenuItem_Click);
         this.taskMenuItem.BackColor = Color.Transparent;
-        ToolStripItemCollection items4 = this.taskMenuItem.DropDownItems;
-        ToolStripItem[] toolStripItemArray5 = new ToolStripItem[] { this.welderControlMenuItem };
-        items4.AddRange(toolStripItemArray5);
+        this.taskMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.welderControlMenuItem });
         this.taskMenuItem.Name = "goToolStripMenuItem";
         this.taskMenuItem.Size = new Size(0x43, 20);
         this.taskMenuItem.Text = "Task";
@@ -617,9 +606,7 @@ public sealed class MainForm : Form
         this.welderControlMenuItem.Size = new Size(150, 0x16);
         this.welderControlMenuItem.Text = "Welder Control";
         this.welderControlMenuItem.Click += new EventHandler(this.welderControlMenuItem_Click);
-        ToolStripItemCollection items6 = this.processMenuItem.DropDownItems;
-        ToolStripItem[] toolStripItemArray7 = new ToolStripItem[] { this.resultsMenuItem };
-        items6.AddRange(toolStripItemArray7);
+        this.processMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.resultsMenuItem });
         this.processMenuItem.Name = "toolStripMenuItem1";
         this.processMenuItem.Size = new Size(0x65, 20);
         this.processMenuItem.Text = "Process";
@@ -630,9 +617,7 @@ public sealed class MainForm : Form
         this.resultsMenuItem.Size = new Size(0xa4, 0x16);
         this.resultsMenuItem.Text = "Results";
         this.resultsMenuItem.Click += new EventHandler(this.resultsMenuItem_Click);
-        ToolStripItemCollection items8 = this.queriesMenuItem.DropDownItems;
-        ToolStripItem[] toolStripItemArray9 = new ToolStripItem[] { this.productionLossesMenuItem, this.productionReportMenuItem, this.welderActivityMenuItem };
-        items8.AddRange(toolStripItemArray9);
+        this.queriesMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.productionLossesMenuItem, this.productionReportMenuItem, this.welderActivityMenuItem });
         this.queriesMenuItem.Name = "toolStripMenuItem5";
         this.queriesMenuItem.Size = new Size(0x73, 20);
         this.queriesMenuItem.Text = "Queries";
@@ -655,9 +640,7 @@ public sealed class MainForm : Form
         this.welderActivityMenuItem.Size = new Size(0xd1, 0x16);
         this.welderActivityMenuItem.Text = "Welder Time And Activity Report";
         this.welderActivityMenuItem.Click += new EventHandler(this.welderActivityMenuItem_Click);
-        ToolStripItemCollection items10 = this.activitiesMenuItem.DropDownItems;
-        ToolStripItem[] toolStripItemArray11 = new ToolStripItem[] { this.windWeldDispatchMenuItem };
-        items10.AddRange(toolStripItemArray11);
+        this.activitiesMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.windWeldDispatchMenuItem });
         this.activitiesMenuItem.Name = "toolStripMenuItem4";
         this.activitiesMenuItem.Size = new Size(0x6b, 20);
         this.activitiesMenuItem.Text = "Activities";
@@ -667,9 +650,7 @@ public sealed class MainForm : Form
         this.windWeldDispatchMenuItem.Size = new Size(0xa4, 0x16);
         this.windWeldDispatchMenuItem.Text = "Wind&Weld&Dispatch";
         this.windWeldDispatchMenuItem.Click += new EventHandler(this.windWeldDispatchMenuItem_Click);
-        ToolStripItemCollection items12 = this.analyzeViewMenuItem.DropDownItems;
-        ToolStripItem[] toolStripItemArray13 = new ToolStripItem[] { this.analyzeExportMenuItem };
-        items12.AddRange(toolStripItemArray13);
+        this.analyzeViewMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.analyzeExportMenuItem });
         this.analyzeViewMenuItem.Name = "toolStripMenuItem8";
         this.analyzeViewMenuItem.Size = new Size(90, 20);
         this.analyzeViewMenuItem.Text = "Analyze View";
@@ -678,9 +659,7 @@ public sealed class MainForm : Form
         this.analyzeExportMenuItem.Size = new Size(0xb0, 0x16);
         this.analyzeExportMenuItem.Text = "Export To Excel";
         this.analyzeExportMenuItem.Click += new EventHandler(this.analyzeExportMenuItem_Click);
-        ToolStripItemCollection items14 = this.helpMenuItem.DropDownItems;
-        ToolStripItem[] toolStripItemArray15 = new ToolStripItem[] { this.importRulesetsMenuItem };
-        items14.AddRange(toolStripItemArray15);
+        this.helpMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.importRulesetsMenuItem });
         this.helpMenuItem.Name = "toolStripMenuItem2";
         this.helpMenuItem.Size = new Size(0x33, 20);
         this.helpMenuItem.Text = "Help";
@@ -833,9 +812,7 @@ public sealed class MainForm : Form
         this.refreshTimer.Enabled = true;
         this.refreshTimer.Interval = 0x3e8;
         this.refreshTimer.Tick += new EventHandler(this.refreshTimer_Tick);
-        ToolStripItemCollection items16 = this.othersMenuItem.DropDownItems;
-        ToolStripItem[] toolStripItemArray17 = new ToolStripItem[] { this.helpFileMenuItem };
-        items16.AddRange(toolStripItemArray17);
+        this.othersMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.helpFileMenuItem });
         this.othersMenuItem.Name = "toolStripMenuItem9";
         this.othersMenuItem.Size = new Size(0x4f, 20);
         this.othersMenuItem.Text = "Others";
