@@ -168,8 +168,8 @@ using System.Diagnostics;
         }
 
         private void registryNoTextBox_KeyPress(object sender, KeyPressEventArgs e) {
-            // 13 is the Enter key, so lookup runs only on confirmation, not per keystroke.
-            if (e.KeyChar == 13) {
+            // The lookup runs only on confirmation with Enter, not per keystroke.
+            if (e.KeyChar == (char)Keys.Enter) {
                 CheckEmployee(registryNoTextBox.Text);
             }
         }

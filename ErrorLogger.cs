@@ -9,12 +9,12 @@ internal sealed class ErrorLogger
 	/// Appends one entry to logError.log in the startup folder. Any failure while writing the log
 	/// is swallowed, so logging never throws.
 	/// </summary>
-	public static void WriteErrorLog(string txterror, string txtclass, string tgl)
+	public static void WriteErrorLog(string txterror, string txtclass, string dateTime)
 	{
 		try
 		{
 			StreamWriter log = File.AppendText(Application.StartupPath + "\\logError.log");
-			log.WriteLine("****" + tgl);
+			log.WriteLine("****" + dateTime);
 			log.WriteLine("Class : " + txtclass);
 			log.WriteLine("Error : " + txterror);
 			log.WriteLine("===================================");
